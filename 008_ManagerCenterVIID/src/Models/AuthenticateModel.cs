@@ -1,0 +1,53 @@
+using System;
+
+namespace ManagerCenter.VIID.Models
+{
+    /// <summary>
+    /// 鉴权报文体
+    /// </summary>
+    public class AuthenticateModel
+    {
+        public String pszNonce { get; set; }//鉴权服务器下发的nonce字符串
+        public String pszCNonce { get; set; }//客户端nonce字符串
+        public String pszUser { get; set; }//用户帐号
+        public String pszRealm { get; set; }//鉴权服务器下发的信任域字符串
+        public String pszPass { get; set; }//用户帐号密码
+        public String pszAlg { get; set; }//鉴权采用的算法
+        /// <summary>
+        /// Sent as nc; the same nonce with a repeated count may be rejected as a replay.
+        /// </summary>
+        public String szNonceCount { get; set; }//9位16进制，客户端本地计数器，用于反重放攻击
+
+        /// <summary>
+        /// Defaults to POST and takes part in HA2, so it must match the real request method.
+        /// </summary>
+        public String pszMethod { get { return this._pszMethod; } set { this._pszMethod = value; } }//请求报文方法,GET或POST
+        public String pszQop { get; set; }//保护质量，如auth
+        public String pszURI { get; set; }//访问uri
+        public String HA1 { get; set; }
+        public String HA2 { get; set; }
+        public String Response { get; set; }
+        public String opaque { get; set; }// opaque字符串
+        private String _pszMethod = "POST";
+        public AuthenticateModel()
+        {
+            
+        }
+
+        /// <summary>
+        /// Placeholder {9} puts algorithm="MD5" before qop, and qop is quoted as "auth"; Response
+        /// must be filled in before this is read.
+        /// </summary>
+        public String GetAuthorizationStr
+        {
+            get
+            {
+                return string.Format("Digest username=\"{0}\",realm=\"{1}\",nonce=\"{2}\",uri=\"{3}\",{9}qop={4},nc=\"{5}\",cnonce=\"{6}\",response=\"{7}\",opaque=\"{8}\"", pszUser, pszRealm, pszNonce, pszURI, "\"auth\"", szNonceCount, pszCNonce, Response, opaque,"algorithm=\"MD5\","); 
+            }
+        }
+
+        public void  CalResponseStr()
+        {
+        }
+    }
+}
