@@ -355,11 +355,11 @@ namespace ManagerCenter.Common
 				}
 				cbxBuliding.Tag = equipment;
 				cbxBuliding.DataSource = buildingSource;
-				// DisplayMember and ValueMember are set after the selection is cleared, and
-				// SelectedValue is read as an int Build, so Build must be numeric.
-				cbxBuliding.SelectedIndex = -1;
+				// The selection is cleared after DisplayMember and ValueMember are set, since setting
+				// them selects the first building again. SelectedValue is read as an int Build.
 				cbxBuliding.DisplayMember = "Buildname";
 				cbxBuliding.ValueMember = "Build";
+				cbxBuliding.SelectedIndex = -1;
 			}
 			catch (Exception)
 			{
