@@ -85,8 +85,8 @@ namespace Intelligent.Models
         /// <summary>
         /// The getter ignores this field and queries PersonSv on every access.
         /// </summary>
-        private Person _Person;
-        public Person Person
+        private ManagerCenter.Data.Person _Person;
+        public ManagerCenter.Data.Person Person
         {
             get
             {

@@ -1,7 +1,6 @@
 using ManagerCenter.Cls;
 using MyORM;
 using Newtonsoft.Json;
-using MyORM.SqlHelper;
 
 namespace Intelligent.Models
 {

@@ -173,11 +173,11 @@ namespace Intelligent.Models
         }
 
 
-        private Person _Person;
+        private ManagerCenter.Data.Person _Person;
         /// <summary>
         /// 操作人员
         /// </summary>
-        public Person Person
+        public ManagerCenter.Data.Person Person
         {
             get
             {

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using ManagerCenter.Cls;
-using IDCReader;
 using MyORM;
 using System.Reflection;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using ManagerCenter.Cls;
-using IDCReader;
 using System.Reflection;
 using MyORM;
 

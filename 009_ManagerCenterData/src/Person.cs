@@ -5,5 +5,7 @@ namespace ManagerCenter.Data
     {
         public int ID { get; set; }
         public string NAME { get; set; }
+        /// <summary>所在房号的设备编号</summary>
+        public string EQUIPMENT { get; set; }
     }
 }

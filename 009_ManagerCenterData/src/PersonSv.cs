@@ -12,12 +12,12 @@ namespace ManagerCenter.Cls
         /// <summary>房号设备的住户</summary>
         public List<Person> GetPersonListByEquipment(string equipNumber)
         {
-            return Query("SELECT ID, NAME FROM person WHERE EQUIP_NUMBER = @value ORDER BY ID", equipNumber);
+            return Query("SELECT ID, NAME, EQUIPMENT FROM person WHERE EQUIPMENT = @value ORDER BY ID", equipNumber);
         }
 
         public Person GetPersonByID(int id)
         {
-            List<Person> list = Query("SELECT ID, NAME FROM person WHERE ID = @value", id);
+            List<Person> list = Query("SELECT ID, NAME, EQUIPMENT FROM person WHERE ID = @value", id);
             return list.Count > 0 ? list[0] : null;
         }
 
@@ -32,7 +32,7 @@ namespace ManagerCenter.Cls
             {
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
-                    list.Add(new Person() { ID = (int)dr["ID"], NAME = dr["NAME"].ToString() });
+                    list.Add(new Person() { ID = (int)dr["ID"], NAME = dr["NAME"].ToString(), EQUIPMENT = dr["EQUIPMENT"].ToString() });
                 }
             }
             return list;

@@ -41,6 +41,14 @@ namespace ManagerCenter.Examples
             string json = Json.JsonConvert.SerializeObject(new Notice { Title = "a/b", Body = "line1\r\nline2" });
             Console.WriteLine("json: " + json);
             Console.WriteLine("back: " + Json.JsonConvert.DeserializeObject<Notice>(json).Body.Replace("\r\n", " | "));
+
+            // Intelligent.Models: a request's path and body, and a reply read into its List
+            Intelligent.Models.Config.IsUrlContainPath = false;
+            Intelligent.Models.VillageGetHouse houses = new Intelligent.Models.VillageGetHouse();
+            Console.WriteLine("request: {0}/{1} {2}", houses.Base, houses.Method(), houses.Setparams("B01", 20, 1, "3"));
+            houses = Newtonsoft.Json.JsonConvert.DeserializeObject<Intelligent.Models.VillageGetHouse>(
+                "{\"page\":1,\"count\":1,\"houseList\":[{\"houseCode\":\"H0301\",\"buildingCode\":\"B01\"}]}");
+            Console.WriteLine("reply: {0} house(s), first {1}", houses.Count, houses.List[0].HouseCode);
         }
     }
 }

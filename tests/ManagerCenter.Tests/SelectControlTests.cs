@@ -17,14 +17,14 @@ namespace ManagerCenter.Tests
             Dispose();
             Mivitix.Data.MySQL.OperateMySql("INSERT INTO equipment VALUES ('0281010001'),('0281020002'),('0282010003'),('018107'),"
                 + "('0381010101'),('0381010102'),('0382010201'),('0481010011'),('058112')");
-            Mivitix.Data.MySQL.OperateMySql("INSERT INTO person (NAME, EQUIP_NUMBER) VALUES ('张三','0381010101'),('李四','0381010101'),('王五','0381010102')");
+            Mivitix.Data.MySQL.OperateMySql("INSERT INTO person (NAME, EQUIPMENT) VALUES ('张三','0381010101'),('李四','0381010101'),('王五','0381010102')");
         }
 
         public void Dispose()
         {
             Mivitix.Data.MySQL.OperateMySql("DELETE FROM equipment WHERE EQUIP_NUMBER IN ('0281010001','0281020002','0282010003','018107',"
                 + "'0381010101','0381010102','0382010201','0481010011','058112')");
-            Mivitix.Data.MySQL.OperateMySql("DELETE FROM person WHERE EQUIP_NUMBER LIKE '0381%'");
+            Mivitix.Data.MySQL.OperateMySql("DELETE FROM person WHERE EQUIPMENT LIKE '0381%'");
         }
 
         static T Get<T>(object control, string name)

@@ -19,7 +19,7 @@ namespace Intelligent.Models.Device.Snap
 
         public string Method()
         {
-            return string.Format("{0}/{1}", Base + "addEvent");
+            return string.Format("{0}/{1}", Base, "addEvent");
         }
         /// <summary>
         /// Builds the JSON body carrying deviceId and channel under those exact lowercase keys.

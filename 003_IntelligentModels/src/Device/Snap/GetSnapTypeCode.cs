@@ -12,7 +12,7 @@ namespace Intelligent.Models.Device.Snap
     {
         public string Method()
         {
-            return string.Format("{0}/{1}", Base + "getSnapTypeCode");
+            return string.Format("{0}/{1}", Base, "getSnapTypeCode");
         }
         /// <summary>
         /// Returning null means this request sends no parameters.
