@@ -8,7 +8,7 @@ namespace ManagerCenter.HttpServer
     {  
         /// <summary>
         /// The list holds the path of each direct subdirectory of sSourcePath plus the files
-        /// directly in it, each file listed once. Paths are joined with a backslash.
+        /// directly in it, each file listed once. Paths are joined with Path.Combine.
         /// </summary>
         public static List<string> FindFile(string sSourcePath)
         {
@@ -20,7 +20,7 @@ namespace ManagerCenter.HttpServer
             {
                 foreach(System.IO.FileInfo fi in root.GetFiles("*.*",SearchOption.TopDirectoryOnly))
                 {
-                    list.Add(root + "\\" + fi);
+                    list.Add(Path.Combine(root.ToString(), fi.Name));
                 }
             }
 
@@ -28,15 +28,15 @@ namespace ManagerCenter.HttpServer
             foreach (DirectoryInfo di in dirs)
             {
 
-                FindFile(root + "\\" + di);
-                list.Add(root + "\\" + di);
+                FindFile(Path.Combine(root.ToString(), di.Name));
+                list.Add(Path.Combine(root.ToString(), di.Name));
                 // counti keeps the root's files from being added again for every subdirectory
                 // after the first.
                 if ( counti == 1)
                 {
                     foreach (System.IO.FileInfo fi in root.GetFiles("*.*", SearchOption.TopDirectoryOnly))
                     {
-                        list.Add(root + "\\" + fi);
+                        list.Add(Path.Combine(root.ToString(), fi.Name));
 
                     }
 

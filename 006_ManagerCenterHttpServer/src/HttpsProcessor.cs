@@ -1,3 +1,4 @@
+using ManagerCenter.IO;
 using System.Net.Security;
 using System.Net.Sockets;
 using System.Security.Authentication;

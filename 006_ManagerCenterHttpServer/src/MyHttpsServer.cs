@@ -99,7 +99,7 @@ namespace ManagerCenter.HttpServer
             p.writeSuccess();
             byte[] arr;
             string datastr;
-            using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + string.Format("View\\{0}\\{1}.html", control, viewname), FileMode.Open, FileAccess.Read))
+            using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + string.Format("View/{0}/{1}.html", control, viewname), FileMode.Open, FileAccess.Read))
             {
                 var all = (int)fs.Length;
                 arr = new byte[all];
@@ -205,6 +205,7 @@ namespace ManagerCenter.HttpServer
                 }
                 var param = GetFormParams(postdata);
 
+                p.writeSuccess();
                 p.outputStream.WriteLine("<html><head></head><body><h1>test server</h1>");
                 p.outputStream.WriteLine("<a href=/test>return</a><p>");
                 p.outputStream.WriteLine("postbody: <pre>{0}</pre>", postdata);
@@ -323,7 +324,7 @@ namespace ManagerCenter.HttpServer
                         lastindex = count;
                         if (tmp.Contains(start))
                         {
-                            m.arr = new byte[count - (start.Length + 2) - pstart - 2];
+                            m.arr = new byte[count - (tmp.Length + 2) - pstart - 2];
                             Array.Copy(scrarr, pstart + 1, m.arr, 0, m.arr.Length);
                             arr.Add(m);
                             m = new Mycontrol { value = string.Empty };
@@ -460,8 +461,8 @@ namespace ManagerCenter.HttpServer
             if (p.http_method.Equals("GET"))
             {
                 method = p.http_url.Substring("/Download".Length);
-                method = method.Replace('/', '\\');
-                if (method[0] == '\\')
+                method = method.Replace('/', Path.DirectorySeparatorChar);
+                if (method[0] == Path.DirectorySeparatorChar)
                 {
                     method = method.Remove(0, 1);
                 }
