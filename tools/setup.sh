@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Installs and starts what the programs and tests need: Mono, MariaDB (root password as in the
-# code's connection strings, schemas from sql/), Xvfb and openssl.
+# code's connection strings, schemas from sql/), Xvfb, openssl and python3 (for the VIID stand-in).
 set -euo pipefail
 cd "$(dirname "$0")/.."
 need=()
@@ -8,6 +8,7 @@ command -v mono >/dev/null || need+=(mono-complete)
 command -v mariadbd >/dev/null || need+=(mariadb-server)
 command -v xvfb-run >/dev/null || need+=(xvfb xauth)
 command -v openssl >/dev/null || need+=(openssl)
+command -v python3 >/dev/null || need+=(python3)
 if [ ${#need[@]} -gt 0 ]; then
   apt-get update -q
   DEBIAN_FRONTEND=noninteractive apt-get install -y -q "${need[@]}"

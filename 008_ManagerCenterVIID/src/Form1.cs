@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using ManagerCenter.VIID.Sv;
 using ManagerCenter.Base;
+using ManagerCenter.IO;
 namespace ManagerCenter.VIID
 {
     /// <summary>

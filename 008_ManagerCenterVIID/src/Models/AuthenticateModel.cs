@@ -46,8 +46,24 @@ namespace ManagerCenter.VIID.Models
             }
         }
 
+        /// <summary>
+        /// RFC 2617: HA1 = MD5(user:realm:password), HA2 = MD5(method:uri),
+        /// Response = MD5(HA1:nonce:nc:cnonce:qop:HA2), lower-case hex
+        /// </summary>
         public void  CalResponseStr()
         {
+            HA1 = Md5Hex(pszUser + ":" + pszRealm + ":" + pszPass);
+            HA2 = Md5Hex(pszMethod + ":" + pszURI);
+            Response = Md5Hex(HA1 + ":" + pszNonce + ":" + szNonceCount + ":" + pszCNonce + ":" + pszQop + ":" + HA2);
+        }
+
+        private static String Md5Hex(String text)
+        {
+            using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+            {
+                byte[] hash = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(text));
+                return BitConverter.ToString(hash).Replace("-", "").ToLowerInvariant();
+            }
         }
     }
 }

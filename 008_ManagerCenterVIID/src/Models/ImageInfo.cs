@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using ManagerCenter.Data;
+using Intelligent.Models;
 
 namespace ManagerCenter.VIID.Models
 {

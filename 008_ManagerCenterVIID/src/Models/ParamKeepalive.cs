@@ -1,6 +1,6 @@
 using System;
 using Newtonsoft.Json;
-using ManagerCenter.Data;
+using Intelligent.Models;
 namespace ManagerCenter.VIID.Models
 {
     /// <summary>

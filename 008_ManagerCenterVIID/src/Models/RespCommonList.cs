@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using ManagerCenter.Data;
+using Intelligent.Models;
 namespace ManagerCenter.VIID.Models
 {
     /// <summary>
