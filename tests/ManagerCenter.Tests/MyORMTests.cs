@@ -92,6 +92,43 @@ namespace ManagerCenter.Tests
             Assert.Equal(3, Operate.SelectMethod<DB_Employees>("FirstName='" + Mark + "'").Count);
         }
 
+        [Table(Name = "t_orm_format")]
+        public class Formatted
+        {
+            [Column(IsPrimaryKey = true)]
+            public int id { get; set; }
+
+            [Column(ReadFormat = "yyyyMMdd", WriteFormat = "yyyyMMdd")]
+            public DateTime? day { get; set; }
+
+            [Column]
+            public long big { get; set; }
+        }
+
+        [Fact]
+        public void ColumnFormatsAndTypesConvertBothWays()
+        {
+            Db.Run("intelligent", "DROP TABLE IF EXISTS t_orm_format", "CREATE TABLE t_orm_format (id INT PRIMARY KEY, day VARCHAR(8), big INT)");
+            try
+            {
+                OperateWithCon op = new OperateWithCon(Operate.con);
+                op.InsertMulMethod(new[] { new Formatted { id = 1, day = new DateTime(2024, 5, 6), big = 7 }, new Formatted { id = 2, big = 8 } });
+                using (MySqlConnection con = new MySqlConnection(Operate.con))
+                {
+                    con.Open();
+                    Assert.Equal("20240506", new MySqlCommand("SELECT day FROM t_orm_format WHERE id=1", con).ExecuteScalar());
+                }
+                List<Formatted> read = op.SelectMethodNoWhere<Formatted>("order by id");
+                Assert.Equal(new DateTime(2024, 5, 6), read[0].day);
+                Assert.Equal(7L, read[0].big);
+                Assert.Null(read[1].day);
+            }
+            finally
+            {
+                Db.Run("intelligent", "DROP TABLE t_orm_format");
+            }
+        }
+
         [Fact]
         public void UpdateAndDeleteNeedAKeyValue()
         {
