@@ -27,7 +27,7 @@ namespace ManagerCenter.HttpServer
         /// connections still being handled.
         /// </summary>
         private static List<HttpProcessor> HttpProcessors = new List<HttpProcessor> { };
-        readonly private object _HttpProcessorsLock=new object ();
+        readonly private static object _HttpProcessorsLock=new object ();
         public HttpServer(int port)
         {
             this.port = port;
@@ -55,7 +55,8 @@ namespace ManagerCenter.HttpServer
                         if (HttpProcessors.Count > 30)
                         {
                             socket.Close();
-                            Log.ExLog("并发数量限操过30 :HttpProcessors.Count=" + HttpProcessors.Count);
+                            if (Log.ExLog != null)
+                                Log.ExLog("并发数量限操过30 :HttpProcessors.Count=" + HttpProcessors.Count);
                             continue;
                         }
                     }

@@ -96,8 +96,8 @@ namespace ManagerCenter.HttpServer
 
         /// <summary>
         /// A client certificate is accepted only if its issuer string equals the server
-        /// certificate's issuer exactly. After that, policy errors are forgiven only when the
-        /// chain's sole problem is a validity period outside the current time.
+        /// certificate's issuer exactly and it has no policy errors; a certificate outside its
+        /// validity period is refused.
         /// </summary>
         public bool ValidateServerCertificate(object sender,
    X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
@@ -117,10 +117,6 @@ namespace ManagerCenter.HttpServer
             switch (sslPolicyErrors)
             {
                 case SslPolicyErrors.RemoteCertificateChainErrors:
-                    // Exactly one status, and it must be NotTimeValid. Any other chain status,
-                    // alone or alongside it, is rejected.
-                    if (chain.ChainStatus.Count() == 1 && chain.ChainStatus.FirstOrDefault().Status == X509ChainStatusFlags.NotTimeValid)
-                        return true;
                     Log.Log_Com(string.Format("Certificate china error: {0}", string.Join(",", chain.ChainStatus)));
                     break;
                 case SslPolicyErrors.RemoteCertificateNameMismatch:

@@ -55,7 +55,8 @@ namespace ManagerCenter.HttpServer
                         if (HttpProcessors.Count > 30)
                         {
                             s.Close();
-                            Log.ExLog("并发数量限操过30 :HttpProcessors.Count=" + HttpProcessors.Count);
+                            if (Log.ExLog != null)
+                                Log.ExLog("并发数量限操过30 :HttpProcessors.Count=" + HttpProcessors.Count);
                             continue;
                         }
                     }
@@ -65,7 +66,10 @@ namespace ManagerCenter.HttpServer
                     processor.FinishEvent += new Action<HttpProcessor>(processor_FinishEvent);
                     Thread thread = new Thread(new ThreadStart(processor.process));
                     thread.IsBackground = true;
-                    HttpProcessors.Add(processor);
+                    lock (_HttpProcessorsLock)
+                    {
+                        HttpProcessors.Add(processor);
+                    }
                     thread.Start();
                 }
                 catch (Exception ex)
@@ -96,7 +100,7 @@ namespace ManagerCenter.HttpServer
 
         #endregion
         static List<HttpProcessor> HttpProcessors = new List<HttpProcessor>();
-        readonly object _HttpProcessorsLock = new object();
+        static readonly object _HttpProcessorsLock = new object();
 
         public virtual bool ReturnSteamMethod(HttpProcessor p, string s, string filetype = "text/html")
         {

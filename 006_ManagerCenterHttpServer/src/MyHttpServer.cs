@@ -67,7 +67,7 @@ namespace ManagerCenter.HttpServer
         public String http_method;
         public String http_url;
         public String http_protocol_versionstring;
-        public Hashtable httpHeaders = new Hashtable();
+        public Hashtable httpHeaders = new Hashtable(StringComparer.OrdinalIgnoreCase);
 
 
         private string ip="";
@@ -154,8 +154,8 @@ namespace ManagerCenter.HttpServer
                     outputStream = new StreamWriter(new BufferedStream(ns));
                     try
                     {
-                        // Any parse or handler exception is swallowed, so a bad request just gets
-                        // the connection closed with no response.
+                        // Any parse or handler exception is logged, and a bad request just gets the
+                        // connection closed with no response.
                         parseRequest();
                         readHeaders();
                         if (http_method.Equals("GET"))
@@ -167,8 +167,9 @@ namespace ManagerCenter.HttpServer
                             handlePOSTRequest();
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        LogWrite.Add_log_upgrade("request error: " + ex.Message);
                     }
                     // Sends what writeSuccess or writeFailure buffered. Without this, those
                     // responses would be lost when the socket closes.
@@ -244,8 +245,8 @@ namespace ManagerCenter.HttpServer
                 string value = line.Substring(pos, line.Length - pos);
                 var ss = string.Format("header: {0}:{1}", name, value);
                 LogWrite.Add_log_upgrade(ss);
-                // A repeated header overwrites the earlier value. Hashtable keys are
-                // case-sensitive, so lookups must use the exact spelling the client sent.
+                // A repeated header overwrites the earlier value. Names are compared without
+                // regard to case, as HTTP defines them.
                 httpHeaders[name] = value;
                 // Only distinct names count toward the limit. A 21st distinct name throws.
                 if(httpHeaders.Count>20)

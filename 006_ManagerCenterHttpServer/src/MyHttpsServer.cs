@@ -5,6 +5,7 @@ using System.Text;
 using System.Net.Sockets;
 using ManagerCenter.IO;
 using System.IO;
+using System.Net;
 using Newtonsoft.Json;
 using HttpCommon;
 using Newtonsoft.Json.Linq;
@@ -36,7 +37,7 @@ namespace ManagerCenter.HttpServer
                 if (File.Exists(filepath))
                 {
                     string message = string.Empty;
-                    using (FileStream fs = new FileStream(filepath, FileMode.Open))
+                    using (FileStream fs = new FileStream(filepath, FileMode.Open, FileAccess.Read))
                     {
                         using (StreamReader read = new StreamReader(fs))
                         {
@@ -70,7 +71,7 @@ namespace ManagerCenter.HttpServer
                 p.writeSuccess();
                 p.outputStream.WriteLine("<html><head></head><body><h1>test server</h1>");
                 p.outputStream.WriteLine("Current Time: " + DateTime.Now.ToString());
-                p.outputStream.WriteLine("url : {0}", p.http_url);
+                p.outputStream.WriteLine("url : {0}", WebUtility.HtmlEncode(p.http_url));
                 p.outputStream.WriteLine("<form method=post action=/form>");
                 p.outputStream.WriteLine("<input type=text name=foo value=foovalue>");
                 p.outputStream.WriteLine("<input type=submit name=bar value=barvalue>");
@@ -139,6 +140,7 @@ namespace ManagerCenter.HttpServer
                         }
                     }
                 }
+                p.writeSuccess();
             }
             else if (urlarr.Length != 0 && string.Compare(urlarr[0], "Download", true) == 0)
             {
@@ -208,7 +210,7 @@ namespace ManagerCenter.HttpServer
                 p.writeSuccess();
                 p.outputStream.WriteLine("<html><head></head><body><h1>test server</h1>");
                 p.outputStream.WriteLine("<a href=/test>return</a><p>");
-                p.outputStream.WriteLine("postbody: <pre>{0}</pre>", postdata);
+                p.outputStream.WriteLine("postbody: <pre>{0}</pre>", WebUtility.HtmlEncode(postdata));
                 p.outputStream.WriteLine("</p>");
 
                 p.outputStream.WriteLine("</body></html>");
@@ -467,7 +469,10 @@ namespace ManagerCenter.HttpServer
                     method = method.Remove(0, 1);
                 }
             }
-            using (FileStream fs = new FileStream(CombineInside(System.AppDomain.CurrentDomain.BaseDirectory, method), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            // The path is taken from the program folder, as in /Download/Files/1.ini, and must lie
+            // inside its Files folder.
+            string path = CombineInside(System.AppDomain.CurrentDomain.BaseDirectory + "Files/", CombineInside(System.AppDomain.CurrentDomain.BaseDirectory, method));
+            using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 int all = (int)fs.Length;
                 byte[] arr = new byte[all];
@@ -501,7 +506,7 @@ namespace ManagerCenter.HttpServer
             foreach (var t in tstr)
             {
                 string[] a = t.Split(new char[] { '=' });
-                dic.Add(a[0], a[1]);
+                dic[a[0]] = a.Length > 1 ? a[1] : string.Empty;
             }
             return dic;
         }

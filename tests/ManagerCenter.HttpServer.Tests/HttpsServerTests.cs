@@ -23,7 +23,7 @@ namespace ManagerCenter.HttpServer.Tests
     /// </summary>
     public class ServerFixture : IDisposable
     {
-        public readonly X509Certificate2 Ca, Client, Stranger;
+        public readonly X509Certificate2 Ca, Client, Stranger, Expired;
         public readonly int Port;
         readonly X509Store store = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
 
@@ -32,6 +32,7 @@ namespace ManagerCenter.HttpServer.Tests
             Ca = MakeCa("CN=ManagerCenter Test CA " + Guid.NewGuid());
             X509Certificate2 server = Issue(Ca, "CN=TestServer", "1.3.6.1.5.5.7.3.1");
             Client = Issue(Ca, "CN=TestClient", "1.3.6.1.5.5.7.3.2");
+            Expired = Issue(Ca, "CN=TestClient", "1.3.6.1.5.5.7.3.2", DateTimeOffset.Now.AddHours(-1));
             Stranger = Issue(MakeCa("CN=Other CA"), "CN=TestClient", "1.3.6.1.5.5.7.3.2");
             store.Open(OpenFlags.ReadWrite);
             store.Add(X509CertificateLoader.LoadCertificate(Ca.RawData));
@@ -61,14 +62,14 @@ namespace ManagerCenter.HttpServer.Tests
             return req.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddYears(1));
         }
 
-        static X509Certificate2 Issue(X509Certificate2 ca, string name, string usage)
+        static X509Certificate2 Issue(X509Certificate2 ca, string name, string usage, DateTimeOffset? notAfter = null)
         {
             RSA key = RSA.Create(2048);
             CertificateRequest req = new CertificateRequest(name, key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
             req.CertificateExtensions.Add(new X509EnhancedKeyUsageExtension(new OidCollection { new Oid(usage) }, false));
             byte[] serial = new byte[8];
             RandomNumberGenerator.Fill(serial);
-            return req.Create(ca, DateTimeOffset.Now.AddHours(-1), DateTimeOffset.Now.AddMonths(6), serial).CopyWithPrivateKey(key);
+            return req.Create(ca, (notAfter ?? DateTimeOffset.Now).AddHours(-1), notAfter ?? DateTimeOffset.Now.AddMonths(6), serial).CopyWithPrivateKey(key);
         }
 
         public void Dispose()
@@ -121,9 +122,12 @@ namespace ManagerCenter.HttpServer.Tests
             string page = Send("GET /hello HTTP/1.1\r\n");
             Assert.StartsWith("HTTP/1.0 200 OK", page);
             Assert.Contains("url : /hello", page);
+            Assert.Contains("url : /a&lt;b&gt;", Send("GET /a<b> HTTP/1.1\r\n"));
             string echo = Send("POST /form HTTP/1.1\r\n", "foo=bar&x=1");
             Assert.StartsWith("HTTP/1.0 200 OK", echo);
-            Assert.Contains("postbody: <pre>foo=bar&x=1</pre>", echo);
+            Assert.Contains("postbody: <pre>foo=bar&amp;x=1</pre>", echo);
+            Assert.Contains("postbody: <pre>&lt;b&gt;bold&lt;/b&gt;</pre>", Send("POST /form HTTP/1.1\r\n", "<b>bold</b>"));
+            Assert.Contains("postbody: <pre>a=1</pre>", Send("POST /form HTTP/1.1\r\ncontent-length: 3\r\n\r\na=1"));
         }
 
         [Fact]
@@ -146,7 +150,7 @@ namespace ManagerCenter.HttpServer.Tests
             string name = "face" + Guid.NewGuid().ToString("N");
             string form = "--XyZ\r\nContent-Disposition: form-data; name=\"" + name + "\"; filename=\"a.bin\"\r\nContent-Type: application/octet-stream\r\n\r\n"
                 + "line1\nline2\r\n--XyZ\r\nContent-Disposition: form-data; name=\"" + name + "b\"; filename=\"b.txt\"\r\n\r\nlast\r\n--XyZ--\r\n";
-            Send("POST /api/detection HTTP/1.1\r\nContent-Type: multipart/form-data; boundary=XyZ\r\n", form);
+            Assert.StartsWith("HTTP/1.0 200 OK", Send("POST /api/detection HTTP/1.1\r\nContent-Type: multipart/form-data; boundary=XyZ\r\n", form));
             string[] saved = Directory.GetFiles(Path.Combine(Dir, "api"), "*_" + name + "*");
             Array.Sort(saved);
             Assert.Equal(2, saved.Length);
@@ -162,6 +166,7 @@ namespace ManagerCenter.HttpServer.Tests
             Assert.Contains("fetch('/Download'", Send("GET /Download HTTP/1.1\r\n"));
             JObject file = JObject.Parse(Body(Send("GET /Download/Files/d.ini HTTP/1.1\r\n")));
             Assert.Equal("[a]\nb=1", Encoding.UTF8.GetString((byte[])file["Stream"]));
+            Assert.Equal("", Send("GET /Download/ManagerCenter.HttpServer.dll HTTP/1.1\r\n"));
             JObject reply = JObject.Parse(Body(Send("POST /Download HTTP/1.1\r\n", "{\"Id\":\"5\",\"Params\":{\"Name\":\"d.ini\"}}")));
             Assert.Equal("5", (string)reply["Id"]);
             Assert.Equal("[a]\nb=1", Encoding.UTF8.GetString((byte[])reply["Result"]["Stream"]));
@@ -178,12 +183,15 @@ namespace ManagerCenter.HttpServer.Tests
         }
 
         [Fact]
-        public void ClientCertificateFromAnotherIssuerIsRefused()
+        public void ClientCertificateFromAnotherIssuerOrOutOfDateIsRefused()
         {
-            Assert.ThrowsAny<Exception>(() =>
+            foreach (X509Certificate2 cert in new[] { f.Stranger, f.Expired })
             {
-                if (Send("GET /hello HTTP/1.1\r\n", null, f.Stranger) == "") throw new IOException("no answer");
-            });
+                Assert.ThrowsAny<Exception>(() =>
+                {
+                    if (Send("GET /hello HTTP/1.1\r\n", null, cert) == "") throw new IOException("no answer");
+                });
+            }
         }
 
         [Fact]
