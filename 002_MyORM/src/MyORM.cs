@@ -104,8 +104,11 @@ namespace MyORM
             TableInfo.Fields = (FieldBindInfo[])fields.ToArray(typeof(FieldBindInfo));
             TableInfo.FieldNameList = fieldNameList.ToString();
 
-            // 放入字典表中,以备再次快速存取           
-            myBufferedInfos[ObjectType] = TableInfo;
+            // 放入字典表中,以备再次快速存取; Hashtable 只允许一个线程同时写入
+            lock (myBufferedInfos)
+            {
+                myBufferedInfos[ObjectType] = TableInfo;
+            }
             return TableInfo;
         }
 
@@ -210,9 +213,9 @@ namespace MyORM
         /// <returns></returns>
         public Object[] ReadObjectsByProc(string strStoredProcedure, Type ObjectType, int MaxObjectCount, params DbParameter[] commandParameters)
         {
+            bool IsNeedCloseConn = false;
             try
             {
-                bool IsNeedCloseConn = false;
                 if (strStoredProcedure == null)
                 {
                     throw new ArgumentNullException("strSQL");
@@ -309,6 +312,11 @@ namespace MyORM
             }
             catch (Exception)
             {
+                // 关闭本方法打开的连接
+                if (IsNeedCloseConn)
+                {
+                    this.myConnection.Close();
+                }
                 return null;
             }
         }
@@ -414,7 +422,7 @@ namespace MyORM
 			using( IDbCommand cmd = this.myConnection.CreateCommand() )
 			{
 				cmd.CommandText = strSQL;
-				IDataReader reader = cmd.ExecuteReader(
+				using IDataReader reader = cmd.ExecuteReader(
 					MaxObjectCount == 1 ? 			// 如果读进单个对象
 					CommandBehavior.SingleRow :		// 则设置为一行
 					CommandBehavior.SingleResult	// 否则设置为单结果集

@@ -6,8 +6,7 @@ namespace MyORM
 {
     /// <summary>
     /// Static helpers for calling MySQL stored procedures. Every call opens a fresh connection from
-    /// ConnString. Every method except GetDataReader swallows exceptions and returns an empty value
-    /// instead (nothing, an empty DataTable, 0 or "").
+    /// ConnString and closes it again, also when it fails. Errors reach the caller.
     /// </summary>
     public class MySqlHelper
     {
@@ -24,20 +23,18 @@ namespace MyORM
         //参量：commandParameters 命令参数
         public static void RunDemand(string ConnString, string strStoredProcedure, params MySqlParameter[] commandParameters)
         {
-            // Any exception in here is caught below and dropped, so the caller cannot tell a
-            // failed call from a successful one.
             try
             {
                 bool blnOpened = false;
                 // A new connection is created per call and never shared, so each call owns the
                 // connection it opens.
-                MySqlConnection Conn = new MySqlConnection(ConnString);
+                using MySqlConnection Conn = new MySqlConnection(ConnString);
                 MySqlCommand cmd = new MySqlCommand(strStoredProcedure, Conn);
                 //使用存储过程
                 cmd.CommandType = CommandType.StoredProcedure;
 
                 // A null entry in commandParameters is skipped. If the whole array is null, the
-                // foreach throws, the catch below swallows it, and the procedure is never run.
+                // foreach throws and the procedure is never run.
                 foreach (IDataParameter parameter in commandParameters)
                 {
                     //检查未分配值的输入参数,将其分配以DBNull.Value.
@@ -73,7 +70,7 @@ namespace MyORM
                 cmd.ExecuteNonQuery();
 
                 // The connection is closed only when this method opened it. If ExecuteNonQuery
-                // throws, execution jumps to the catch and this Close is skipped.
+                // throws, this Close is skipped and the using declaration closes it.
                 if (blnOpened) 
                 {
                     Conn.Close();
@@ -81,7 +78,7 @@ namespace MyORM
             }
             catch (Exception)
             {
-                
+                throw;
             }
         }
         
@@ -97,7 +94,7 @@ namespace MyORM
             try
             {
                 bool blnOpened = false;
-                MySqlConnection Conn = new MySqlConnection(ConnString);
+                using MySqlConnection Conn = new MySqlConnection(ConnString);
                 MySqlCommand cmd = new MySqlCommand(strStoredProcedure, Conn);
                 //使用存储过程
                 cmd.CommandType = CommandType.StoredProcedure;
@@ -117,7 +114,7 @@ namespace MyORM
             }
             catch (Exception)
             {
-                
+                throw;
             }
         }
         #endregion
@@ -133,13 +130,13 @@ namespace MyORM
         //参量：commandParameters 命令参数
         public static DataTable GetTable(string ConnString, int StartIndex, int PageSize, string strStoredProcedure, params MySqlParameter[] commandParameters)
         {
-            // Returns one page of rows. Any failure yields a new, empty DataTable, never null.
+            // Returns one page of rows.
             try
             {
                 bool blnOpened = false;
                 DataSet Ds;
                 DataTable Table;
-                MySqlConnection Conn = new MySqlConnection(ConnString);
+                using MySqlConnection Conn = new MySqlConnection(ConnString);
                 // The adapter's SelectCommand carries the procedure name, and the parameters are
                 // attached to that command.
                 MySqlDataAdapter Adap = new MySqlDataAdapter(strStoredProcedure, Conn);
@@ -172,8 +169,7 @@ namespace MyORM
                 // StartIndex is a zero-based record number and PageSize is the most rows to keep.
                 // For example, StartIndex 20 and PageSize 10 keeps rows 21 to 30. The rows before
                 // StartIndex are still read from the server and then discarded. PageSize 0 keeps
-                // every row from StartIndex on, and a negative value throws, which gives an empty
-                // table.
+                // every row from StartIndex on, and a negative value throws.
                 Adap.Fill(Ds, StartIndex, PageSize, "MyTable");
                 // The table is looked up under the fixed name "MyTable". When the procedure
                 // returns several result sets, only the first is returned here.
@@ -187,10 +183,7 @@ namespace MyORM
 
             catch (Exception)
             {
-                
-                // An empty table with no columns is returned on failure. It cannot be told apart
-                // from a procedure that returned no result set.
-                return new DataTable();
+                throw;
             }
 
         }
@@ -211,7 +204,7 @@ namespace MyORM
                 bool blnOpened = false;
                 DataSet Ds;
                 DataTable Table;
-                MySqlConnection Conn = new MySqlConnection(ConnString);
+                using MySqlConnection Conn = new MySqlConnection(ConnString);
                 MySqlDataAdapter Adap = new MySqlDataAdapter(strStoredProcedure, Conn);
                 Adap.SelectCommand.CommandType = CommandType.StoredProcedure;
 
@@ -232,8 +225,7 @@ namespace MyORM
 
             catch (Exception)
             {
-                
-                return new DataTable();
+                throw;
             }
 
         }
@@ -246,14 +238,13 @@ namespace MyORM
         //参量：commandParameters 命令参数
         public static DataTable GetTable(string ConnString, string strStoredProcedure, params MySqlParameter[] commandParameters)
         {
-            // Returns every row of the procedure's first result set. Any failure yields an empty
-            // DataTable.
+            // Returns every row of the procedure's first result set.
             try
             {
                 bool blnOpened = false;
                 DataSet Ds;
                 DataTable Table;
-                MySqlConnection Conn = new MySqlConnection(ConnString);
+                using MySqlConnection Conn = new MySqlConnection(ConnString);
                 MySqlDataAdapter Adap = new MySqlDataAdapter(strStoredProcedure, Conn);
                 Adap.SelectCommand.CommandType = CommandType.StoredProcedure;
                 //为命令加入参数定义
@@ -290,8 +281,7 @@ namespace MyORM
 
             catch (Exception)
             {
-
-                return new DataTable();
+                throw;
             }
 
         }
@@ -303,14 +293,13 @@ namespace MyORM
         /// <param name="strStoredProcedure">存储过程名</param>
         public static DataTable GetTable(string ConnString, string strStoredProcedure)
         {
-            // Returns every row of a procedure that takes no parameters. Any failure yields an
-            // empty DataTable.
+            // Returns every row of a procedure that takes no parameters.
             try
             {
                 bool blnOpened = false;
                 DataSet Ds;
                 DataTable Table;
-                MySqlConnection Conn = new MySqlConnection(ConnString);
+                using MySqlConnection Conn = new MySqlConnection(ConnString);
                 MySqlDataAdapter Adap = new MySqlDataAdapter(strStoredProcedure, Conn);
                 Adap.SelectCommand.CommandType = CommandType.StoredProcedure;
                 
@@ -331,8 +320,7 @@ namespace MyORM
 
             catch (Exception)
             {
-
-                return new DataTable();
+                throw;
             }
 
         }
@@ -348,7 +336,7 @@ namespace MyORM
         {
             //判断当前连接状态是否打开
             bool blnOpened = false;
-            // This method has no try/catch, so open and execute errors reach the caller.
+            // Open and execute errors reach the caller.
             MySqlDataReader myReader;
             MySqlConnection Conn = new MySqlConnection(ConnString);
             MySqlCommand cmd = new MySqlCommand(strStoredProcedure, Conn);
@@ -361,7 +349,16 @@ namespace MyORM
                 blnOpened = true;
             }
             //关闭读取器时一并关闭由本方法打开的连接
-            myReader = blnOpened ? cmd.ExecuteReader(CommandBehavior.CloseConnection) : cmd.ExecuteReader();
+            try
+            {
+                myReader = blnOpened ? cmd.ExecuteReader(CommandBehavior.CloseConnection) : cmd.ExecuteReader();
+            }
+            catch (Exception)
+            {
+                // No reader reaches the caller, so the connection opened above is closed here.
+                Conn.Close();
+                throw;
+            }
 
             // The caller owns the reader and must close or dispose it. Because
             // CommandBehavior.CloseConnection was used, closing the reader also closes the
@@ -378,13 +375,13 @@ namespace MyORM
         //参量：strStoredProcedure 存储过程名
         public static int RunDemandReturnInt(string ConnString, string strStoredProcedure)
         {
-            // Returns the first column of the first row as an int. The result is 0 for no row, for
-            // NULL, and for any error.
+            // Returns the first column of the first row as an int. The result is 0 for no row and
+            // for NULL.
             try
             {
                 bool blnOpened = false;
                 int i = 0;
-                MySqlConnection Conn = new MySqlConnection(ConnString);
+                using MySqlConnection Conn = new MySqlConnection(ConnString);
                 MySqlCommand cmd = new MySqlCommand(strStoredProcedure, Conn);
                 //使用存储过程
                 cmd.CommandType = CommandType.StoredProcedure;
@@ -400,10 +397,9 @@ namespace MyORM
                 // A NULL in the first cell, or no rows at all, leaves i at 0.
                 if ((objNum != null) && (objNum != DBNull.Value))
                 {
-                    // The unboxing succeeds only when the scalar comes back as a boxed long, such
-                    // as a BIGINT or COUNT(*). Any other boxed type throws, and the catch returns
-                    // 0. The long is narrowed to int without a range check.
-                    i = (int)((long)objNum);
+                    // Any numeric scalar converts, an INT column or a COUNT(*) alike. A value
+                    // outside the int range throws.
+                    i = Convert.ToInt32(objNum);
                 }
 
                 if (blnOpened)
@@ -415,7 +411,7 @@ namespace MyORM
             }
             catch (Exception)
             {
-                return 0;
+                throw;
             }
         }
         
@@ -427,13 +423,12 @@ namespace MyORM
         //参量：commandParameters 命令参数
         public static int RunDemandReturnInt(string ConnString, string strStoredProcedure, params MySqlParameter[] commandParameters)
         {
-            // This overload takes parameters. The result is 0 for no row, for NULL, and for any
-            // error.
+            // This overload takes parameters. The result is 0 for no row and for NULL.
             try
             {
                 bool blnOpened = false;
                 int i = 0;
-                MySqlConnection Conn = new MySqlConnection(ConnString);
+                using MySqlConnection Conn = new MySqlConnection(ConnString);
                 MySqlCommand cmd = new MySqlCommand(strStoredProcedure, Conn);
                 //使用存储过程
                 cmd.CommandType = CommandType.StoredProcedure;
@@ -464,9 +459,8 @@ namespace MyORM
                 
                 if ((objNum != null) && (objNum != DBNull.Value))
                 {
-                    // Convert.ToInt32 accepts any numeric or numeric string scalar, unlike the
-                    // unboxing in the parameterless overload. A value outside the int range
-                    // throws, and the catch returns 0.
+                    // Convert.ToInt32 accepts any numeric or numeric string scalar. A value outside
+                    // the int range throws.
                     i = Convert.ToInt32(objNum);
                 }
 
@@ -479,7 +473,7 @@ namespace MyORM
             }
             catch (Exception)
             {
-                return 0;
+                throw;
             }
         }
         #endregion
@@ -493,14 +487,13 @@ namespace MyORM
         //参量：commandParameters 命令参数
         public static string RunDemandReturnString(string ConnString, string strStoredProcedure, params MySqlParameter[] commandParameters)
         {
-            // Returns the first column of the first row as text. The result is "" for no row, for
-            // NULL, and for any error, so an empty string stored in the database looks the same as
-            // a failure.
+            // Returns the first column of the first row as text. The result is "" for no row and
+            // for NULL.
             try
             {
                 bool blnOpened = false;
                 string strResult = "";
-                MySqlConnection Conn = new MySqlConnection(ConnString);
+                using MySqlConnection Conn = new MySqlConnection(ConnString);
                 MySqlCommand cmd = new MySqlCommand(strStoredProcedure, Conn);
                 //使用存储过程
                 cmd.CommandType = CommandType.StoredProcedure;
@@ -545,7 +538,7 @@ namespace MyORM
             }
             catch (Exception)
             {
-                return "";
+                throw;
             }
         }
         #endregion

@@ -6,8 +6,8 @@ namespace MyORM
 {
     /// <summary>
     /// Static helpers for calling SQL Server stored procedures, in the same shape as the MySQL
-    /// version. Each call opens its own connection, and every method except GetDataReader swallows
-    /// exceptions and returns an empty value.
+    /// version. Each call opens its own connection and closes it again, also when it fails. Errors
+    /// reach the caller.
     /// </summary>
     public class SqlHelper
     {
@@ -24,18 +24,17 @@ namespace MyORM
         //参量：commandParameters 命令参数
         public static void RunDemand(string ConnString, string strStoredProcedure, params SqlParameter[] commandParameters)
         {
-            // Any exception in here is caught below and dropped, so failures are silent.
             try
             {
                 bool blnOpened = false;
-                SqlConnection Conn = new SqlConnection(ConnString);
+                using SqlConnection Conn = new SqlConnection(ConnString);
                 SqlCommand cmd = new SqlCommand(strStoredProcedure, Conn);
 
                 //使用存储过程
                 cmd.CommandType = CommandType.StoredProcedure;
 
-                // Null entries are skipped. A null array makes the foreach throw, and the catch
-                // swallows it before the procedure runs.
+                // Null entries are skipped. A null array makes the foreach throw before the
+                // procedure runs.
                 foreach (IDataParameter parameter in commandParameters)
                 {
                     //检查未分配值的输入参数,将其分配以DBNull.Value.
@@ -68,7 +67,7 @@ namespace MyORM
                 cmd.ExecuteNonQuery();
 
                 // The connection is closed only when this method opened it. An exception from
-                // ExecuteNonQuery skips this Close and goes straight to the catch.
+                // ExecuteNonQuery skips this Close, and the using declaration closes it.
                 if (blnOpened)
                 {
                     Conn.Close();
@@ -76,7 +75,7 @@ namespace MyORM
             }
             catch (Exception)
             {
-                
+                throw;
             }
         }
         
@@ -91,7 +90,7 @@ namespace MyORM
             try
             {
                 bool blnOpened = false;
-                SqlConnection Conn = new SqlConnection(ConnString);
+                using SqlConnection Conn = new SqlConnection(ConnString);
                 SqlCommand cmd = new SqlCommand(strStoredProcedure, Conn);
                 //使用存储过程
                 cmd.CommandType = CommandType.StoredProcedure;
@@ -111,7 +110,7 @@ namespace MyORM
             }
             catch (Exception)
             {
-                
+                throw;
             }
         }
         #endregion
@@ -127,13 +126,13 @@ namespace MyORM
         //参量：commandParameters 命令参数
         public static DataTable GetTable(string ConnString, int StartIndex, int PageSize, string strStoredProcedure, params SqlParameter[] commandParameters)
         {
-            // Returns one page of rows. Any failure yields a new, empty DataTable, never null.
+            // Returns one page of rows.
             try
             {
                 bool blnOpened = false;
                 DataSet Ds;
                 DataTable Table;
-                SqlConnection Conn = new SqlConnection(ConnString);
+                using SqlConnection Conn = new SqlConnection(ConnString);
                 SqlDataAdapter Adap = new SqlDataAdapter(strStoredProcedure, Conn);
                 Adap.SelectCommand.CommandType = CommandType.StoredProcedure;
 
@@ -176,10 +175,7 @@ namespace MyORM
 
             catch (Exception)
             {
-                
-                // On failure this returns a table with no columns, the same as when the procedure
-                // returns no result set.
-                return new DataTable();
+                throw;
             }
 
         }
@@ -200,7 +196,7 @@ namespace MyORM
                 bool blnOpened = false;
                 DataSet Ds;
                 DataTable Table;
-                SqlConnection Conn = new SqlConnection(ConnString);
+                using SqlConnection Conn = new SqlConnection(ConnString);
                 SqlDataAdapter Adap = new SqlDataAdapter(strStoredProcedure, Conn);
                 Adap.SelectCommand.CommandType = CommandType.StoredProcedure;
 
@@ -221,8 +217,7 @@ namespace MyORM
 
             catch (Exception)
             {
-                
-                return new DataTable();
+                throw;
             }
 
         }
@@ -235,13 +230,13 @@ namespace MyORM
         //参量：commandParameters 命令参数
         public static DataTable GetTable(string ConnString, string strStoredProcedure, params SqlParameter[] commandParameters)
         {
-            // Returns all rows of the first result set. Any failure yields an empty DataTable.
+            // Returns all rows of the first result set.
             try
             {
                 bool blnOpened = false;
                 DataSet Ds;
                 DataTable Table;
-                SqlConnection Conn = new SqlConnection(ConnString);
+                using SqlConnection Conn = new SqlConnection(ConnString);
                 SqlDataAdapter Adap = new SqlDataAdapter(strStoredProcedure, Conn);
                 Adap.SelectCommand.CommandType = CommandType.StoredProcedure;
                 //为命令加入参数定义
@@ -276,8 +271,8 @@ namespace MyORM
             }
 
             catch (Exception)
-            {                
-                return new DataTable();
+            {
+                throw;
             }
         }
 
@@ -288,14 +283,13 @@ namespace MyORM
         /// <param name="strStoredProcedure">存储过程名</param>
         public static DataTable GetTable(string ConnString, string strStoredProcedure)
         {
-            // Returns all rows of a procedure with no parameters. Any failure yields an empty
-            // DataTable.
+            // Returns all rows of a procedure with no parameters.
             try
             {
                 bool blnOpened = false;
                 DataSet Ds;
                 DataTable Table;
-                SqlConnection Conn = new SqlConnection(ConnString);
+                using SqlConnection Conn = new SqlConnection(ConnString);
                 SqlDataAdapter Adap = new SqlDataAdapter(strStoredProcedure, Conn);
                 Adap.SelectCommand.CommandType = CommandType.StoredProcedure;
                 
@@ -315,8 +309,7 @@ namespace MyORM
             }
             catch (Exception)
             {
-
-                return new DataTable();
+                throw;
             }
         }
         #endregion
@@ -331,8 +324,7 @@ namespace MyORM
         {
             //判断当前连接状态是否打开
             bool blnOpened = false;
-            // There is no try/catch here, so connection and execution errors propagate to the
-            // caller.
+            // Connection and execution errors propagate to the caller.
             SqlDataReader myReader = null;
             SqlConnection Conn = new SqlConnection(ConnString);
             SqlCommand cmd = new SqlCommand(strStoredProcedure, Conn);
@@ -344,7 +336,16 @@ namespace MyORM
                 blnOpened = true;
             }
             //关闭读取器时一并关闭由本方法打开的连接
-            myReader = blnOpened ? cmd.ExecuteReader(CommandBehavior.CloseConnection) : cmd.ExecuteReader();
+            try
+            {
+                myReader = blnOpened ? cmd.ExecuteReader(CommandBehavior.CloseConnection) : cmd.ExecuteReader();
+            }
+            catch (Exception)
+            {
+                // No reader reaches the caller, so the connection opened above is closed here.
+                Conn.Close();
+                throw;
+            }
 
             // The caller must close or dispose the reader. CommandBehavior.CloseConnection makes
             // that also close the connection opened above.
@@ -360,13 +361,12 @@ namespace MyORM
         //参量：strStoredProcedure 存储过程名
         public static int RunDemandReturnInt(string ConnString, string strStoredProcedure)
         {
-            // Returns the first cell as an int. The result is 0 for no row, for NULL, and for any
-            // error.
+            // Returns the first cell as an int. The result is 0 for no row and for NULL.
             try
             {
                 bool blnOpened = false;
                 int i = 0;
-                SqlConnection Conn = new SqlConnection(ConnString);
+                using SqlConnection Conn = new SqlConnection(ConnString);
                 SqlCommand cmd = new SqlCommand(strStoredProcedure, Conn);
                 //使用存储过程
                 cmd.CommandType = CommandType.StoredProcedure;
@@ -381,10 +381,9 @@ namespace MyORM
 
                 if ((objNum != null) && (objNum != DBNull.Value))
                 {
-                    // The unboxing works only when the scalar is a boxed int, such as an INT
-                    // column or COUNT(*). A bigint, decimal or other type throws, and the catch
-                    // returns 0.
-                    i = (int)objNum;
+                    // Any numeric scalar converts, an INT column, a bigint or a decimal alike. A
+                    // value outside the int range throws.
+                    i = Convert.ToInt32(objNum);
                 }
 
                 if (blnOpened)
@@ -396,7 +395,7 @@ namespace MyORM
             }
             catch (Exception)
             {
-                return 0;
+                throw;
             }
         }
         
@@ -408,13 +407,12 @@ namespace MyORM
         //参量：commandParameters 命令参数
         public static int RunDemandReturnInt(string ConnString, string strStoredProcedure, params SqlParameter[] commandParameters)
         {
-            // This overload takes parameters. The result is 0 for no row, for NULL, and for any
-            // error.
+            // This overload takes parameters. The result is 0 for no row and for NULL.
             try
             {
                 bool blnOpened = false;
                 int i = 0;
-                SqlConnection Conn = new SqlConnection(ConnString);
+                using SqlConnection Conn = new SqlConnection(ConnString);
                 SqlCommand cmd = new SqlCommand(strStoredProcedure, Conn);
                 //使用存储过程
                 cmd.CommandType = CommandType.StoredProcedure;
@@ -447,7 +445,7 @@ namespace MyORM
                 {
                     // Convert.ToInt32 converts any numeric scalar, such as a decimal, and rounds
                     // it to even. For example, 2.5 becomes 2 and 3.5 becomes 4. A value outside
-                    // the int range throws, and the catch returns 0.
+                    // the int range throws.
                     i = Convert.ToInt32(objNum);
                 }
 
@@ -460,7 +458,7 @@ namespace MyORM
             }
             catch (Exception)
             {
-                return 0;
+                throw;
             }
         }
         #endregion
@@ -474,13 +472,12 @@ namespace MyORM
         //参量：commandParameters 命令参数
         public static string RunDemandReturnString(string ConnString, string strStoredProcedure, params SqlParameter[] commandParameters)
         {
-            // Returns the first cell as text. The result is "" for no row, for NULL, and for any
-            // error.
+            // Returns the first cell as text. The result is "" for no row and for NULL.
             try
             {
                 bool blnOpened = false;
                 string strResult = "";
-                SqlConnection Conn = new SqlConnection(ConnString);
+                using SqlConnection Conn = new SqlConnection(ConnString);
                 SqlCommand cmd = new SqlCommand(strStoredProcedure, Conn);
                 //使用存储过程
                 cmd.CommandType = CommandType.StoredProcedure;
@@ -525,7 +522,7 @@ namespace MyORM
             }
             catch (Exception)
             {
-                return "";
+                throw;
             }
         }
         #endregion

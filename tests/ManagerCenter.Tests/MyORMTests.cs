@@ -17,17 +17,18 @@ namespace ManagerCenter.Tests
         {
             Db.Run("intelligent", "DELETE FROM Employees WHERE FirstName='" + Mark + "'",
                 "DROP PROCEDURE IF EXISTS p_emp_by_last", "DROP PROCEDURE IF EXISTS p_emp_page",
-                "DROP PROCEDURE IF EXISTS p_emp_count", "DROP PROCEDURE IF EXISTS p_emp_count_out",
+                "DROP PROCEDURE IF EXISTS p_emp_count", "DROP PROCEDURE IF EXISTS p_emp_count_out", "DROP PROCEDURE IF EXISTS p_emp_first",
                 "CREATE PROCEDURE p_emp_by_last(IN last VARCHAR(50)) SELECT * FROM Employees WHERE LastName=last AND FirstName='" + Mark + "' ORDER BY EmployeeID",
                 "CREATE PROCEDURE p_emp_page(IN StartIndex INT, IN PageSize INT) SELECT * FROM Employees WHERE FirstName='" + Mark + "' ORDER BY EmployeeID LIMIT StartIndex, PageSize",
                 "CREATE PROCEDURE p_emp_count() SELECT COUNT(*) FROM Employees WHERE FirstName='" + Mark + "'",
+                "CREATE PROCEDURE p_emp_first() SELECT MIN(EmployeeID) FROM Employees WHERE FirstName='" + Mark + "'",
                 "CREATE PROCEDURE p_emp_count_out(IN last VARCHAR(50), OUT n INT) SELECT COUNT(*) INTO n FROM Employees WHERE LastName=last AND FirstName='" + Mark + "'");
         }
 
         public void Dispose()
         {
             Db.Run("intelligent", "DELETE FROM Employees WHERE FirstName='" + Mark + "'",
-                "DROP PROCEDURE p_emp_by_last", "DROP PROCEDURE p_emp_page", "DROP PROCEDURE p_emp_count", "DROP PROCEDURE p_emp_count_out");
+                "DROP PROCEDURE p_emp_by_last", "DROP PROCEDURE p_emp_page", "DROP PROCEDURE p_emp_count", "DROP PROCEDURE p_emp_count_out", "DROP PROCEDURE p_emp_first");
         }
 
         static DB_Employees Emp(string last)
@@ -138,8 +139,8 @@ namespace ManagerCenter.Tests
         [Fact]
         public void MySqlHelperCallsProcedures()
         {
-            DB_Employees i = Emp("i");
-            Operate.InsertMulMethod(new[] { Emp("h"), Emp("h"), i });
+            DB_Employees h = Emp("h"), i = Emp("i");
+            Operate.InsertMulMethod(new[] { h, Emp("h"), i });
             MySqlParameter n = MySqlHelper.MakeOutParam("n", MySqlDbType.Int32, 0);
             MySqlHelper.RunDemand(Operate.con, "p_emp_count_out", MySqlHelper.MakeInParam("last", "h"), n);
             Assert.Equal(2, Convert.ToInt32(n.Value));
@@ -152,28 +153,54 @@ namespace ManagerCenter.Tests
                 Assert.Equal(3L, reader.GetInt64(0));
             }
             Assert.Equal(3, MySqlHelper.RunDemandReturnInt(Operate.con, "p_emp_count"));
+            Assert.Equal(h.EmployeeID, MySqlHelper.RunDemandReturnInt(Operate.con, "p_emp_first"));
             Assert.Equal(i.EmployeeID, MySqlHelper.RunDemandReturnInt(Operate.con, "p_emp_by_last", MySqlHelper.MakeInParam("last", "i")));
             Assert.Equal(i.EmployeeID.ToString(), MySqlHelper.RunDemandReturnString(Operate.con, "p_emp_by_last", MySqlHelper.MakeInParam("last", "i")));
         }
 
         [Fact]
-        public void MySqlHelperFailuresGiveEmptyValues()
+        public void FailuresReachTheCallerAndFreeTheConnection()
         {
-            Assert.Equal(0, MySqlHelper.GetTable(Operate.con, "no_such_proc").Rows.Count);
-            Assert.Equal(0, MySqlHelper.RunDemandReturnInt(Operate.con, "no_such_proc"));
-            Assert.Equal("", MySqlHelper.RunDemandReturnString(Operate.con, "no_such_proc"));
-            Assert.ThrowsAny<Exception>(() => MySqlHelper.GetDataReader(Operate.con, "no_such_proc"));
+            // One pooled connection: each failing call must give it back for the next to open.
+            string one = Operate.con + "Max Pool Size=1;Connect Timeout=2;";
+            Action[] calls =
+            {
+                () => MySqlHelper.RunDemand(one, "no_such_proc", MySqlHelper.MakeInParam("a", 1)),
+                () => MySqlHelper.RunDemand(one, "no_such_proc"),
+                () => MySqlHelper.GetTable(one, 0, 5, "no_such_proc", MySqlHelper.MakeInParam("a", 1)),
+                () => MySqlHelper.GetTable(one, 0, 5, "no_such_proc"),
+                () => MySqlHelper.GetTable(one, "no_such_proc", MySqlHelper.MakeInParam("a", 1)),
+                () => MySqlHelper.GetTable(one, "no_such_proc"),
+                () => MySqlHelper.GetDataReader(one, "no_such_proc"),
+                () => MySqlHelper.RunDemandReturnInt(one, "no_such_proc"),
+                () => MySqlHelper.RunDemandReturnInt(one, "no_such_proc", MySqlHelper.MakeInParam("a", 1)),
+                () => MySqlHelper.RunDemandReturnString(one, "no_such_proc")
+            };
+            foreach (Action call in calls)
+            {
+                Assert.Contains("no_such_proc", Assert.ThrowsAny<MySqlException>(call).Message);
+            }
+            Operate.InsertMethod(Emp("f"));
+            Assert.Equal(1, MySqlHelper.RunDemandReturnInt(one, "p_emp_count"));
+
+            using (MySqlConnection c = new MySqlConnection(Operate.con))
+            {
+                c.Open();
+                global::MyORM.MyORM orm = new global::MyORM.MyORM(c);
+                Assert.ThrowsAny<FormatException>(() => orm.ReadObjects("SELECT 'x' AS EmployeeID", typeof(DB_Employees), 0));
+                Assert.Single(orm.ReadObjects("SELECT * FROM Employees WHERE FirstName='" + Mark + "'", typeof(DB_Employees), 0));
+            }
         }
 
         [Fact]
-        public void SqlHelperAgainstAnUnreachableServerGivesEmptyValues()
+        public void SqlHelperAgainstAnUnreachableServerFails()
         {
             string con = "Data Source=localhost,1;Initial Catalog=x;User ID=sa;Password=x;Connect Timeout=1";
-            SqlHelper.RunDemand(con, "p");
-            Assert.Equal(0, SqlHelper.GetTable(con, "p").Rows.Count);
-            Assert.Equal(0, SqlHelper.GetTable(con, 0, 10, "p").Rows.Count);
-            Assert.Equal(0, SqlHelper.RunDemandReturnInt(con, "p"));
-            Assert.Equal("", SqlHelper.RunDemandReturnString(con, "p"));
+            Assert.ThrowsAny<Exception>(() => SqlHelper.RunDemand(con, "p"));
+            Assert.ThrowsAny<Exception>(() => SqlHelper.GetTable(con, "p"));
+            Assert.ThrowsAny<Exception>(() => SqlHelper.GetTable(con, 0, 10, "p"));
+            Assert.ThrowsAny<Exception>(() => SqlHelper.RunDemandReturnInt(con, "p"));
+            Assert.ThrowsAny<Exception>(() => SqlHelper.RunDemandReturnString(con, "p"));
             Assert.ThrowsAny<Exception>(() => SqlHelper.GetDataReader(con, "p"));
         }
     }
