@@ -57,13 +57,12 @@ namespace Intelligent.Models
         [JsonProperty("phone")]
         public string Phone { get; set; }
         /// <summary>
-        /// Formats and parses the same backing field as TriggerTime. Setting it with a string
-        /// DateTime.Parse cannot read throws, and a null value throws as well. An unset time is
-        /// sent as "0001-01-01 00:00:00".
+        /// Formats and parses the same backing field as TriggerTime. A null, empty or unreadable
+        /// string gives the unset time, which is sent as "0001-01-01 00:00:00".
         /// </summary>
         [JsonProperty("triggerTime")]
         [Mark("发生时间")]
-        public string StrTriggerTime { get { return _TriggerTime.ToString("yyyy-MM-dd HH:mm:ss"); } set { _TriggerTime = DateTime.Parse(value); } }
+        public string StrTriggerTime { get { return _TriggerTime.ToString("yyyy-MM-dd HH:mm:ss"); } set { DateTime.TryParse(value, out _TriggerTime); } }
         /// <summary>
         /// The column is written in the same yyyy-MM-dd HH:mm:ss form that the JSON uses.
         /// </summary>

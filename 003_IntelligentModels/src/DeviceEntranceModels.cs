@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace Intelligent.Models
 {
     /// <summary>
-    /// Entrance getEvent call; unlike getDeviceList it always returns the bare name and ignores
+    /// Entrance getEvent call; like getDeviceList it adds Base and the separator unless
     /// Config.IsUrlContainPath.
     /// </summary>
     [JsonObject(MemberSerialization.OptIn)]
@@ -17,7 +17,12 @@ namespace Intelligent.Models
         /// <returns></returns>
         public string Method()
         {
-            return "getEvent";
+            var method = "getEvent";
+            if (Config.IsUrlContainPath)
+            {
+                return method;
+            }
+            return $"{Base}{Config.PathSplitStr}{method}";
         }
 
         /// <summary>

@@ -49,7 +49,7 @@ namespace Intelligent.Models
         [Mark("情况备注")]
         [JsonProperty("note")]
         [Column(CanBeNull = true, Name = "note")]
-        public int Note { get; set; }
+        public string Note { get; set; }
 
         /// <summary>
         /// 经度

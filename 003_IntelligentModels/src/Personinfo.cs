@@ -227,7 +227,7 @@ namespace Intelligent.Models
         /// 入境时间
         /// </summary>
         [Column(CanBeNull = true, Name = "entryTime"), Mark("入境时间"), JsonProperty("entryTime")]
-        public DateTime EntryTime { get; set; } 
+        public DateTime? EntryTime { get; set; } 
 
         /// <summary>
         /// 外文姓

@@ -34,6 +34,6 @@ namespace Intelligent.Models
 		/// </summary>
 		[JsonProperty(PropertyName = "floor", DefaultValueHandling = DefaultValueHandling.Ignore, NullValueHandling = NullValueHandling.Ignore)]
 		[Mark("楼层")]
-		public int Floor { get; set; }
+		public string Floor { get; set; }
 	}
 }

@@ -31,6 +31,7 @@ namespace ManagerCenter.Tests
             Assert.Equal("handle/getStateCode", new HandleGetStateCode<HandleStateTypeCode>().Method());
             Assert.Equal("basic/getSourceCode", new GetBasic_SourceCodeList<CardTypeCode>().Method());
             Assert.Equal("device/entrance/updateHeart", new DeviceEntranceUpdateHeart().Method());
+            Assert.Equal("device/entrance/getEvent", new DeviceEntranceGetEvent().Method());
             Assert.Equal("device/snap/addEvent", new Snap.AddEvent().Method());
             Assert.Equal("device/snap/getSnapTypeCode", new Snap.GetSnapTypeCode().Method());
             Config.PathSplitStr = ".";
@@ -73,6 +74,16 @@ namespace ManagerCenter.Tests
             GetCompanyList companies = JsonConvert.DeserializeObject<GetCompanyList>("{\"villageCode\":\"V1\",\"companyList\":[{}]}");
             Assert.Single(companies.List);
             Assert.Equal("success", JsonConvert.DeserializeObject<ShareCardUpdateCardSet>("{\"result\":\"success\"}").Result);
+        }
+
+        [Fact]
+        public void RecordFieldsReadTheirSampleForms()
+        {
+            Assert.Equal("1号楼", JsonConvert.DeserializeObject<VillageGetHouseInParam>("{\"buildingCode\":\"B00009\",\"page\":1,\"pageSize\":3,\"floor\":\"1号楼\"}").Floor);
+            Assert.Equal("东门入口", JsonConvert.DeserializeObject<ParkInfo>("{\"parkName\":\"P1\",\"note\":\"东门入口\"}").Note);
+            Personinfo local = JsonConvert.DeserializeObject<Personinfo>("{\"entryTime\":null}");
+            Assert.Null(local.EntryTime);
+            Assert.Contains("\"entryTime\":null", JsonConvert.SerializeObject(local));
         }
 
         enum Sample
