@@ -50,7 +50,7 @@ namespace ManagerCenter.Security.Model
         public override bool Equals(object obj)
         {
             account_history other = obj as account_history;
-            if (other != null && other.ACCOUNT_NAME == this.ACCOUNT_NAME) return true;
+            if (other != null && other.ACCOUNT_NAME == this.ACCOUNT_NAME && other.PASSWD == this.PASSWD) return true;
             return false;
         }
 

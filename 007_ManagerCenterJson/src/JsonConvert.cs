@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Runtime.Serialization.Json;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace ManagerCenter.Json
 {
@@ -41,9 +42,9 @@ namespace ManagerCenter.Json
         /// <returns></returns>
         public static object DeserializeObject(string p, Type type)
         {
-            string entityJson = p.Replace("/", "\\/")
-                .Replace("\\r", "\\u000d")
-                .Replace("\\n", "\\u000a");
+            // A bare "/" becomes "\/" again, so that "/Date(..)/" from SerializeObject reads as a
+            // date; escape pairs such as "\/", "\\" and "\n" stay as they are.
+            string entityJson = Regex.Replace(p, @"\\.|/", m => m.Value == "/" ? "\\/" : m.Value);
             return Json2Obj(entityJson, type);
         }
         /// <summary>
@@ -55,9 +56,7 @@ namespace ManagerCenter.Json
         public static T DeserializeObject<T>(string p)
         {
             // Same input rewriting as the non-generic overload; keep the two in step.
-            string entityJson = p.Replace("/", "\\/")
-                .Replace("\\r", "\\u000d")
-                .Replace("\\n", "\\u000a");
+            string entityJson = Regex.Replace(p, @"\\.|/", m => m.Value == "/" ? "\\/" : m.Value);
             return Json2Obj<T>(entityJson);
         }
 

@@ -23,6 +23,7 @@ namespace ManagerCenter.Tests
             Assert.Equal("a/b\r\nc", back.Text);
             Note other = (Note)JsonConvert.DeserializeObject(json, typeof(Note));
             Assert.Equal(new object[] { "a/b\r\nc", 3 }, new object[] { other.Text, other.Count });
+            Assert.Equal("C:\\new \\/ a/b", JsonConvert.DeserializeObject<Note>("{\"Text\":\"C:\\\\new \\\\\\/ a\\/b\"}").Text);
         }
 
         [Fact]

@@ -55,6 +55,8 @@ namespace ManagerCenter.Tests
             op.DeleteMethod(new t_role_authority(9901, 2));
             Assert.Equal(1, op.SelectMethod<t_role_authority>("role_id=9901").Single().authority_id);
             Assert.Equal("role", op.SelectMethod<t_role_type>("id=9901").Single().name);
+            Assert.Equal(new account_history("sec_test", "a"), new account_history("sec_test", "a"));
+            Assert.Equal(2, new[] { new account_history("sec_test", "a"), new account_history("sec_test", "b") }.Distinct().Count());
         }
     }
 }
