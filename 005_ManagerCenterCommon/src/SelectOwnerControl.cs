@@ -17,17 +17,21 @@ namespace ManagerCenter.Common
 
 		private List<Equipment> _DevList;
 
+		/// <summary>
+		/// The list assigned through DevList; while it is null the devices come from the database.
+		/// </summary>
+		private List<Equipment> _AssignedDevList;
+
 		public List<Equipment> DevList
 		{
 			set
 			{
-				_DevList = value;
+				_AssignedDevList = value;
 				// Clearing the selections runs their handlers, so the device, resident and lower
 				// lists are reset before the type list is rebuilt.
 				cbxBuliding_RW.SelectedIndex = -1;
 				cbxDeviceType.SelectedIndex = -1;
-				// setcbxDeviceType filters _DevList again by the first type, which replaces the
-				// list just assigned.
+				// setcbxDeviceType filters the assigned list by the first type into _DevList.
 				setcbxDeviceType(_Types);
 			}
 			get
@@ -89,7 +93,7 @@ namespace ManagerCenter.Common
 					// Equipment numbers begin with the type as two digits, so type 3 keeps numbers
 					// starting "03". Any failure in the lookup leaves the type unselected and the
 					// list empty.
-					_DevList = new EquipmentSv().GetListIsDev().Where((Equipment d) => d.EQUIP_NUMBER.StartsWith(_Types[0].itype.ToString("D2"))).ToList();
+					_DevList = (_AssignedDevList ?? new EquipmentSv().GetListIsDev()).Where((Equipment d) => d.EQUIP_NUMBER.StartsWith(_Types[0].itype.ToString("D2"))).ToList();
 				}
 				catch
 				{
@@ -128,7 +132,7 @@ namespace ManagerCenter.Common
 				//触发 cbxDeviceType 选择事件
 
 				Device device = (Device)cbxDeviceType.SelectedItem;
-				if (device.IsUnitDevice())
+				if (device != null && device.IsUnitDevice())
 				{
 					foreach (object item in cbxBuliding_RW.Items)
 					{

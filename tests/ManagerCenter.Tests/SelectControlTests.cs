@@ -150,6 +150,27 @@ namespace ManagerCenter.Tests
         }
 
         [Fact]
+        public void SelectOwnerControlFiltersAnAssignedListAndOutlivesAFailedLookup()
+        {
+            SelectOwnerControl c = new SelectOwnerControl();
+            c.DevList = new List<Equipment> { new Equipment { EQUIP_NUMBER = "0399010001" }, new Equipment { EQUIP_NUMBER = "0299010002" } };
+            Assert.Equal(new[] { "0399010001" }, c.DevList.Select(e => e.EQUIP_NUMBER));
+            Assert.Equal(new[] { 99 }, Box(c, "cbxBuliding_RW").Items.Cast<Equipment>().Select(e => e.Build));
+
+            string con = Mivitix.Data.MySQL.StrSqlCon;
+            Mivitix.Data.MySQL.StrSqlCon = con.Replace("Port=3306", "Port=1");
+            try
+            {
+                SelectOwnerControl failed = new SelectOwnerControl(new Equipment { EQUIP_NUMBER = "0281010001" });
+                Assert.Null(failed.Equipment);
+            }
+            finally
+            {
+                Mivitix.Data.MySQL.StrSqlCon = con;
+            }
+        }
+
+        [Fact]
         public void IsHideNameAndResourceLabels()
         {
             Form form = new Form();
