@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Makes a test CA, a TestServer certificate and a client certificate signed by it (in certs/),
 # and puts the CA and the server certificate with its key into the current user's Root store
-# of .NET on Linux, where the HTTPS server (006) looks for a subject holding "TestServer".
+# of .NET on Linux, where the HTTPS server (ManagerCenter.HttpServer) looks for a subject holding "TestServer".
 set -euo pipefail
 cd "$(dirname "$0")/.."
 out=certs
