@@ -176,8 +176,8 @@ namespace Mivitix.Data
                     }
                     // Closing is done before the conversion below, so a value that fails to
                     // convert still leaves the connection closed.
-                    MySqlCommand da = new MySqlCommand(Cmdsql, mySqlConnection);
-                    object obj = da.ExecuteScalar();//返回Object类型，表(查询)第一行第一列
+                    MySqlCommand mySqlCommand = new MySqlCommand(Cmdsql, mySqlConnection);
+                    object obj = mySqlCommand.ExecuteScalar();//返回Object类型，表(查询)第一行第一列
                     mySqlConnection.Close(); //关闭数据库连接
                     isOpen = false;
                     res = Convert.ToInt32(obj.ToString());
@@ -298,10 +298,9 @@ namespace Mivitix.Data
             ServiceController[] svrList = ServiceController.GetServices();
             for (int i = 0; i < svrList.Length; i++)
             {
-                // Status is compared by its enum name as text; only a service whose name matches
-                // ServerName exactly and is Stopped gets Start, so a service that is already
-                // running, or one still starting, is left alone.
-                if (svrList[i].ServiceName.ToString().Equals(ServerName) && svrList[i].Status.ToString().Equals(ServiceControllerStatus.Stopped.ToString()))
+                // Only a service whose name matches ServerName exactly and is Stopped gets Start,
+                // so a service that is already running, or one still starting, is left alone.
+                if (svrList[i].ServiceName.Equals(ServerName) && svrList[i].Status == ServiceControllerStatus.Stopped)
                 {
                     svrList[i].Start();
                     break;
@@ -317,7 +316,7 @@ namespace Mivitix.Data
             ServiceController[] svrList = ServiceController.GetServices();
             for (int i = 0; i < svrList.Length; i++)
             {
-                if (svrList[i].ServiceName.ToString().Equals(ServerName) && svrList[i].Status.ToString().Equals(ServiceControllerStatus.Running.ToString()))
+                if (svrList[i].ServiceName.Equals(ServerName) && svrList[i].Status == ServiceControllerStatus.Running)
                 {
                     svrList[i].Stop();
                     break;
