@@ -30,7 +30,7 @@ namespace MyORM
         {
             if (ObjectType == null)
             {
-                throw new ArgumentNullException("OjbectType");
+                throw new ArgumentNullException("ObjectType");
             }
             //检测是否已经绑定过了
             TableBindInfo info = (TableBindInfo)myBufferedInfos[ObjectType];
@@ -168,12 +168,7 @@ namespace MyORM
 				TableAttrib.Name = ObjectType.Name;
 			}
 
-			// 拼接SQL
-			String strSQL = sql;
-
-			
-
-			return this.ReadObjects( strSQL , ObjectType , MaxObjectCount );
+			return this.ReadObjects( sql , ObjectType , MaxObjectCount );
 		}
 
         /// <summary>
@@ -218,7 +213,7 @@ namespace MyORM
             {
                 if (strStoredProcedure == null)
                 {
-                    throw new ArgumentNullException("strSQL");
+                    throw new ArgumentNullException("strStoredProcedure");
                 }
 
                 if (ObjectType == null)
@@ -229,7 +224,7 @@ namespace MyORM
                 this.CheckBindInfo(ObjectType, false);
 
 
-                this.CheckConnetion();
+                this.CheckConnection();
                 MySqlDataAdapter sda = new MySqlDataAdapter(strStoredProcedure, (MySqlConnection)myConnection);
                 sda.SelectCommand.CommandType = CommandType.StoredProcedure;
                 foreach (IDataParameter parameter in commandParameters)
@@ -358,13 +353,7 @@ namespace MyORM
 		/// <returns></returns>
 		public Object[] ReadObjectsBySQL( Type ObjectType , int MaxObjectCount,String sql)
 		{
-	
-			// 拼接SQL
-			String strSQL = sql;
-
-
-
-			return this.ReadObjects( strSQL , ObjectType , MaxObjectCount );
+			return this.ReadObjects( sql , ObjectType , MaxObjectCount );
 		}
 
 		/// <summary>
@@ -417,7 +406,7 @@ namespace MyORM
 			this.CheckBindInfo( ObjectType , false );		
 			
 
-			this.CheckConnetion( );
+			this.CheckConnection( );
 
 			using( IDbCommand cmd = this.myConnection.CreateCommand() )
 			{
@@ -647,7 +636,7 @@ namespace MyORM
 				return 0;
 			}
 
-			this.CheckConnetion( );
+			this.CheckConnection( );
 			
 			String strLastSQL = null;
 			int nInsertedCount = 0;
@@ -790,7 +779,7 @@ namespace MyORM
                 return 0;
             }
 
-            this.CheckConnetion();
+            this.CheckConnection();
 
             String strLastSQL = null;
             int nInsertedCount = 0;
@@ -940,7 +929,7 @@ namespace MyORM
                 return 0;
             }
 
-            this.CheckConnetion();
+            this.CheckConnection();
 
             String strLastSQL = null;
             int nInsertedCount = 0;
@@ -1053,9 +1042,9 @@ namespace MyORM
 			return ft;
 		}
 
-		private String FixTableName( String TableName2 )
+		private String FixTableName( String TableName )
 		{
-            return TableName2;
+            return TableName;
 		}
 
 		public static string FixFieldName( String p )
@@ -1068,7 +1057,7 @@ namespace MyORM
 		}
 
 
-		private void CheckConnetion()
+		private void CheckConnection()
 		{
 		}
 
@@ -1083,7 +1072,7 @@ namespace MyORM
 			this.CheckBindInfo( Objects , true );
 
 
-			this.CheckConnetion( );
+			this.CheckConnection( );
 
 			
 			int nUpdatedCount = 0;
@@ -1192,7 +1181,7 @@ namespace MyORM
 			this.CheckBindInfo( Objects , true );
 
 
-			this.CheckConnetion( );
+			this.CheckConnection( );
 
 			int nDeletedCount = 0;
 			using( IDbCommand cmd = this.myConnection.CreateCommand() )
