@@ -81,7 +81,7 @@ namespace Intelligent.Models
         {
             // GetType() returns the runtime type. For a PersonGetInfoOutParam_Basic, the list also
             // holds the derived properties, while the prefix stays "PersonGetInfoOutParam信息:".
-            string s = string.Format("PersonGetInfoOutParam信息:");
+            string s = "PersonGetInfoOutParam信息:";
             // The order of the properties is not guaranteed. A PhoneList prints as the list's type
             // name, not its numbers, and a null value prints as empty text.
             PropertyInfo[] Ps = GetType().GetProperties();

@@ -210,7 +210,7 @@ namespace Intelligent.Models
         {
             // The text starts with the class name. It then gets one "Name=value," pair for each
             // public property, and the last pair keeps its trailing comma.
-            string s = string.Format("PersonUpdateInfoInParam信息:");
+            string s = "PersonUpdateInfoInParam信息:";
             // Reflection covers every public instance property, so serialized and non-serialized
             // members are both listed. That includes EventPic and both names for the person type.
             // The order of the pairs is not guaranteed.

@@ -46,7 +46,7 @@ namespace Intelligent.Models
         /// </summary>
         public override string ToString()
         {
-            string str = string.Format("villageGetList信息:");
+            string str = "villageGetList信息:";
             System.Reflection.PropertyInfo[] properties = this.GetType().GetProperties();
             foreach (PropertyInfo index in properties)
             {

@@ -279,7 +279,7 @@ namespace Intelligent.Models
         {
             // Lists every public property by reflection as Name=Value with a trailing comma, for
             // example "...code=110000,". A property added later is included automatically.
-            var str = string.Format("GetBasicCityCodeInParam信息:");
+            var str = "GetBasicCityCodeInParam信息:";
             var properties = this.GetType().GetProperties();
             foreach (var property in properties)
             {
@@ -309,7 +309,7 @@ namespace Intelligent.Models
         public override string ToString()
         {
             // Same reflective dump as the city request; the output ends with a trailing comma.
-            var str = string.Format("GetBasicDistrictCodeInParam信息:");
+            var str = "GetBasicDistrictCodeInParam信息:";
             var properties = this.GetType().GetProperties();
             foreach (var property in properties)
             {
@@ -340,7 +340,7 @@ namespace Intelligent.Models
         {
             // Same reflective dump; the prefix text differs slightly from the class name and is
             // kept as it stands.
-            var str = string.Format("GetBasictStreetCodeInParam信息:");
+            var str = "GetBasictStreetCodeInParam信息:";
             var properties = this.GetType().GetProperties();
             foreach (var property in properties)
             {
