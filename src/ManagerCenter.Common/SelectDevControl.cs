@@ -254,12 +254,11 @@ namespace ManagerCenter.Common
                     }
                 }
 
-                ComboBox cbx_ = cbxBuliding;
-                cbx_.DataSource = diaplay_;
-                cbx_.DisplayMember = "Buildname";
-                cbx_.ValueMember = "Build";
+                cbxBuliding.DataSource = diaplay_;
+                cbxBuliding.DisplayMember = "Buildname";
+                cbxBuliding.ValueMember = "Build";
                 // No building starts selected, so the user must pick one before units load.
-                cbx_.SelectedIndex = -1;
+                cbxBuliding.SelectedIndex = -1;
             }
         }
 
@@ -267,25 +266,22 @@ namespace ManagerCenter.Common
         private static void cbxNumInitMethod_Network(ComboBox cbxNum, int type)
         {
             // The type is padded to two digits, so 3 gives "03".
-            string str_type_like = ((Int32)type).ToString("D2");
+            string str_type_like = type.ToString("D2");
             // "%%" stands for any building and any unit in the lookup.
             string str_build_like = "%%";
             string str_unit_like = "%%";
 
             List<Equipment> display_ = new List<Equipment>();
             DataTable table_ = Equipment.List(str_type_like, str_build_like, str_unit_like);
-            Equipment eq_ = null;
             foreach (DataRow dr in table_.Rows)
             {
-                eq_ = new EquipmentSv().GetEquipmentByDr(dr);
-                display_.Add(eq_);
+                display_.Add(new EquipmentSv().GetEquipmentByDr(dr));
             }
 
-            ComboBox cbx_ = cbxNum;
-            cbx_.DataSource = display_;
-            cbx_.DisplayMember = "Devicename";
-            cbx_.ValueMember = "Num";
-            cbx_.SelectedIndex = -1;
+            cbxNum.DataSource = display_;
+            cbxNum.DisplayMember = "Devicename";
+            cbxNum.ValueMember = "Num";
+            cbxNum.SelectedIndex = -1;
         }
 
         /// <summary>
@@ -319,11 +315,10 @@ namespace ManagerCenter.Common
 
             }
 
-            ComboBox cbx_ = cbxUnit;
-            cbx_.DataSource = diaplay_;
-            cbx_.DisplayMember = "Unitname";
-            cbx_.ValueMember = "Unit";
-            cbx_.SelectedIndex = -1;
+            cbxUnit.DataSource = diaplay_;
+            cbxUnit.DisplayMember = "Unitname";
+            cbxUnit.ValueMember = "Unit";
+            cbxUnit.SelectedIndex = -1;
         }
 
         /// <summary>
@@ -363,29 +358,22 @@ namespace ManagerCenter.Common
             {
                 DataTable table_ = Equipment.List(str_type_like, str_build_like, str_unit_like);
 
-                Equipment eq_ = null;
                 foreach (DataRow dr in table_.Rows)
                 {
-                    eq_ = new EquipmentSv().GetEquipmentByDr(dr);
-                    display_.Add(eq_);
+                    display_.Add(new EquipmentSv().GetEquipmentByDr(dr));
                 }
             }
 
-            ComboBox cbx_ = cbxNum;
-            cbx_.DataSource = display_;
-            cbx_.DisplayMember = "Devicename";
-            cbx_.ValueMember = "Num";
-            cbx_.SelectedIndex = -1;
+            cbxNum.DataSource = display_;
+            cbxNum.DisplayMember = "Devicename";
+            cbxNum.ValueMember = "Num";
+            cbxNum.SelectedIndex = -1;
         }
         /// <summary>
         /// 确定点击
         /// </summary>
         public void OKClick()
         {
-            ComboBox cbx_build = cbxBuliding_RW;
-            ComboBox cbx_unit = cbxUnit_RW;
-            ComboBox cbx_num = cbxNum_RW;
-
             // The pattern is type (2 chars), building, unit, then number (4 chars). For example,
             // type 1, building 3, unit 2 and number 15 give "0103020015".
             string str_type_like = "%%";
@@ -394,8 +382,7 @@ namespace ManagerCenter.Common
             string str_num_like_ = "%%";
 
             //组合成通配符
-            ComboBox cbxType_RW = cbxDeviceType;
-            Device typeSelectedItem = (Device)cbxType_RW.SelectedItem;
+            Device typeSelectedItem = (Device)cbxDeviceType.SelectedItem;
             if (typeSelectedItem != null)
             {
                 str_type_like = typeSelectedItem.itype.ToString("D2");
@@ -415,30 +402,30 @@ namespace ManagerCenter.Common
                 }
             }
 
-            if (cbx_build.SelectedIndex != -1)
+            if (cbxBuliding_RW.SelectedIndex != -1)
             {
-                str_build_like = ((Equipment)cbx_build.SelectedItem).Build.ToString("D2");
+                str_build_like = ((Equipment)cbxBuliding_RW.SelectedItem).Build.ToString("D2");
             }
-            if (cbx_unit.SelectedIndex != -1)
+            if (cbxUnit_RW.SelectedIndex != -1)
             {
-                str_unit_like = ((Equipment)cbx_unit.SelectedItem).Unit.ToString("D2");
+                str_unit_like = ((Equipment)cbxUnit_RW.SelectedItem).Unit.ToString("D2");
             }
-            if (cbx_num.SelectedIndex == -1)
+            if (cbxNum_RW.SelectedIndex == -1)
             {
                 // With no number chosen, "____" matches any four-character number.
                 str_num_like_ = "____";
             }
             else
             {
-                str_num_like_ = ((Equipment)cbx_num.SelectedItem).Num.ToString("D4");
+                str_num_like_ = ((Equipment)cbxNum_RW.SelectedItem).Num.ToString("D4");
             }
 
             str_Equipment_like = str_type_like + str_build_like + str_unit_like + str_num_like_;
             // Equipment is set only when a number is chosen. Otherwise it keeps whatever value it
             // held before.
-            if (cbx_num.SelectedIndex != -1)
+            if (cbxNum_RW.SelectedIndex != -1)
             {
-                Equipment = (Equipment)cbx_num.SelectedItem;
+                Equipment = (Equipment)cbxNum_RW.SelectedItem;
             }
 
         }

@@ -89,14 +89,12 @@ namespace ManagerCenter.Common
         {
             if (equipment != null)
             {
-                object obj;
                 // 设备类型索引
                 foreach (object item in cbxDeviceType.Items)
                 {
-                    obj = item;
-                    if (equipment.Type == (int)((Device)obj).type)
+                    if (equipment.Type == (int)((Device)item).type)
                     {
-                        cbxDeviceType.SelectedItem = obj;
+                        cbxDeviceType.SelectedItem = item;
                         break;
                     }
                 }
@@ -108,12 +106,11 @@ namespace ManagerCenter.Common
                 {
                     foreach (object item in cbxBuliding_RW.Items)
                     {
-                        obj = item;
                         // Matches on characters 2–5 (building and unit together), the same key the
                         // building list is unique on.
-                        if (equipment.EQUIP_NUMBER.Substring(2, 4) == ((Equipment)obj).EQUIP_NUMBER.Substring(2, 4))
+                        if (equipment.EQUIP_NUMBER.Substring(2, 4) == ((Equipment)item).EQUIP_NUMBER.Substring(2, 4))
                         {
-                            cbxBuliding_RW.SelectedItem = obj;
+                            cbxBuliding_RW.SelectedItem = item;
                             break;
                         }
                     }
@@ -122,10 +119,9 @@ namespace ManagerCenter.Common
                 // Searches only the device list loaded by the type and building selections above.
                 foreach (object item in cbxNum_RW.Items)
                 {
-                    obj = item;
-                    if (equipment.Num == ((Equipment)obj).Num)
+                    if (equipment.Num == ((Equipment)item).Num)
                     {
-                        cbxNum_RW.SelectedItem = obj;
+                        cbxNum_RW.SelectedItem = item;
                         break;
                     }
                 }
@@ -254,11 +250,9 @@ namespace ManagerCenter.Common
 
             List<Equipment> list = new List<Equipment>();
             DataTable dt = Equipment.List(type_s, building, cell);
-            Equipment eq;
             foreach (DataRow dr in dt.Rows)
             {
-                eq = new EquipmentSv().GetEquipmentByDr(dr);
-                list.Add(eq);
+                list.Add(new EquipmentSv().GetEquipmentByDr(dr));
             }
 
             cbxNum.DataSource = list;
@@ -297,11 +291,9 @@ namespace ManagerCenter.Common
             if (cbxBuliding.SelectedIndex != -1 && cbxUnit.SelectedIndex != -1)
             {
                 DataTable dt = Equipment.List(type_s, building, cell);
-                Equipment eq;
                 foreach (DataRow dr in dt.Rows)
                 {
-                    eq = new EquipmentSv().GetEquipmentByDr(dr);
-                    list.Add(eq);
+                    list.Add(new EquipmentSv().GetEquipmentByDr(dr));
                 }
             }
 
@@ -316,20 +308,12 @@ namespace ManagerCenter.Common
         /// </summary>
         public void OKClick()
         {
-            ComboBox cbx1 = cbxBuliding_RW;
-            // Both building and unit are read from the building list. Each item there stands for
-            // one distinct four-character building+unit key (characters 2–5), so one selected item
-            // supplies both parts.
-            ComboBox cbx2 = cbxBuliding_RW;
-            ComboBox cbx3 = cbxNum_RW;
-
             string str_type = "%%";
-            string single = "%%";
+            string building = "%%";
             string unit = "%%";
             string num = "%%";
 
-            ComboBox cbx = cbxDeviceType;
-            Device type = (Device)cbx.SelectedItem;
+            Device type = (Device)cbxDeviceType.SelectedItem;
             if (type != null)
             {
                 // Zero-padded to two digits, e.g. type 3 becomes "03".
@@ -339,34 +323,34 @@ namespace ManagerCenter.Common
                 {
                     // Non-unit device numbers carry no building or unit part, so these parts add
                     // nothing.
-                    single = "";
+                    building = "";
                     unit = "";
                 }
                 else
                 {
                     // "_" matches exactly one character in a LIKE pattern, so each part stays two
                     // characters wide when no building is chosen.
-                    single = "__";
+                    building = "__";
                     unit = "__";
                 }
             }
 
-            if (cbx1.SelectedIndex != -1)
+            // Both building and unit are read from the building list. Each item there stands for
+            // one distinct four-character building+unit key (characters 2–5), so one selected item
+            // supplies both parts.
+            if (cbxBuliding_RW.SelectedIndex != -1)
             {
-                single = ((Equipment)cbx1.SelectedItem).EQUIP_NUMBER.Substring(2, 2);
+                building = ((Equipment)cbxBuliding_RW.SelectedItem).EQUIP_NUMBER.Substring(2, 2);
+                unit = ((Equipment)cbxBuliding_RW.SelectedItem).EQUIP_NUMBER.Substring(4, 2);
             }
-            if (cbx2.SelectedIndex != -1)
-            {
-                unit = ((Equipment)cbx2.SelectedItem).EQUIP_NUMBER.Substring(4, 2);
-            }
-            if (cbx3.SelectedIndex == -1)
+            if (cbxNum_RW.SelectedIndex == -1)
             {
                 // Four "_" match any four-character device number.
                 num = "____";
             }
             else
             {
-                num = ((Equipment)cbx3.SelectedItem).Num.ToString("D4");
+                num = ((Equipment)cbxNum_RW.SelectedItem).Num.ToString("D4");
             }
 
 
@@ -374,11 +358,11 @@ namespace ManagerCenter.Common
             // building item "03010205…" and device 7 gives "0301020007". With no building or
             // device chosen it gives "03________". Non-unit types give six characters, such as
             // "03____".
-            str_Equipment_like = str_type + single + unit + num;
+            str_Equipment_like = str_type + building + unit + num;
             // With no device selected, Equipment keeps its previous value.
-            if (cbx3.SelectedIndex != -1)
+            if (cbxNum_RW.SelectedIndex != -1)
             {
-                Equipment = (Equipment)cbx3.SelectedItem;
+                Equipment = (Equipment)cbxNum_RW.SelectedItem;
             }
         }
 

@@ -117,15 +117,13 @@ namespace ManagerCenter.Common
 		{
 			if (equipment != null)
 			{
-				object _item = null;
 				foreach (object item in cbxDeviceType.Items)
 				{
-					_item = item;
-					// The last type tried stays in _item even when nothing matches. In that case
-					// the selection from the parameterless constructor, the first type, is kept.
-					if (equipment.Type == (int)((Device)_item).type)
+					// When nothing matches, the selection from the parameterless constructor, the
+					// first type, is kept.
+					if (equipment.Type == (int)((Device)item).type)
 					{
-						cbxDeviceType.SelectedItem = _item;
+						cbxDeviceType.SelectedItem = item;
 						break;
 					}
 				}
@@ -136,29 +134,26 @@ namespace ManagerCenter.Common
 				{
 					foreach (object item in cbxBuliding_RW.Items)
 					{
-						_item = item;
-						if (equipment.Build == ((Equipment)_item).Build)
+						if (equipment.Build == ((Equipment)item).Build)
 						{
-							cbxBuliding_RW.SelectedItem = _item;
+							cbxBuliding_RW.SelectedItem = item;
 							break;
 						}
 					}
 					foreach (object item in cbxUnit_RW.Items)
 					{
-						_item = item;
-						if (equipment.Unit == ((Equipment)_item).Unit)
+						if (equipment.Unit == ((Equipment)item).Unit)
 						{
-							cbxUnit_RW.SelectedItem = _item;
+							cbxUnit_RW.SelectedItem = item;
 							break;
 						}
 					}
 				}
 				foreach (object item in cbxNum_RW.Items)
 				{
-					_item = item;
-					if (equipment.Num == ((Equipment)_item).Num)
+					if (equipment.Num == ((Equipment)item).Num)
 					{
-						cbxNum_RW.SelectedItem = _item;
+						cbxNum_RW.SelectedItem = item;
 						break;
 					}
 				}
@@ -218,7 +213,7 @@ namespace ManagerCenter.Common
 				{
 					cbxBuliding_RW.DataSource = null;
 					cbxBuliding_RW.Tag = null;
-					cbxUnit_RW.DataSource = null; ;
+					cbxUnit_RW.DataSource = null;
 					cbxUnit_RW.Tag = null;
 					cbxNum_RW.DataSource = null;
 					cbxNum_RW.Tag = null;
@@ -273,7 +268,7 @@ namespace ManagerCenter.Common
 					var unit = ((int)cbx.SelectedValue).ToString("D2");
 					// Characters 4 to 5 of EQUIP_NUMBER hold the unit number, matched against the
 					// selected unit formatted as two digits.
-					cbxNumInitMethod(cbxBuliding_RW, cbxUnit_RW, cbxNum_RW, ((Device)cbxDeviceType.SelectedItem).itype, ((List<Equipment>)cbxUnit_RW.Tag).Where(d => d.EQUIP_NUMBER.Substring(4, 2).Equals(unit)).ToList());
+					cbxNumInitMethod(cbxBuliding_RW, cbxUnit_RW, cbxNum_RW, ((Device)cbxDeviceType.SelectedItem).itype, equipment.Where(d => d.EQUIP_NUMBER.Substring(4, 2).Equals(unit)).ToList());
 				}
 				else
 				{
@@ -378,9 +373,8 @@ namespace ManagerCenter.Common
 		/// <param name="equipment"></param>
 		private static void cbxNumInitMethod_Network(ComboBox cbxNum, int type, List<Equipment> equipment)
 		{
-			var numSource = equipment;
 			cbxNum.Tag = equipment;
-			cbxNum.DataSource = numSource;
+			cbxNum.DataSource = equipment;
 			cbxNum.DisplayMember = "Devicename";
 			cbxNum.ValueMember = "Num";
 			cbxNum.SelectedIndex = -1;
@@ -409,15 +403,14 @@ namespace ManagerCenter.Common
 
 		private static void cbxNumInitMethod(ComboBox cbxBuliding, ComboBox cbxUnit, ComboBox cbxNum, int type, List<Equipment> devlist)
 		{
-			var numSource = devlist; ;
 			cbxNum.Tag = devlist;
-			cbxNum.DataSource = numSource;
+			cbxNum.DataSource = devlist;
 			cbxNum.DisplayMember = "Num";
 			cbxNum.ValueMember = "Num";
 			cbxNum.SelectedIndex = -1;
 		}
 
-		private void cbxNameInitMethod(ComboBox cbxBuliding_RW, ComboBox cbxUnit_RW, ComboBox cbxNum_RW, ComboBox cbxName, int p)
+		private void cbxNameInitMethod(ComboBox cbxBuliding_RW, ComboBox cbxUnit_RW, ComboBox cbxNum_RW, ComboBox cbxName, int type)
 		{
 
 			List<Person> personSource = new PersonSv().GetPersonListByEquipment(Equipment.EQUIP_NUMBER);
@@ -434,18 +427,14 @@ namespace ManagerCenter.Common
 
 		public void OKClick()
 		{
-			var cbxbuiling = cbxBuliding_RW;
-			var cbxUnit = cbxUnit_RW;
-			var cbxNum = cbxNum_RW;
-
 			// "%%" stays only when no type is selected, so every part then matches anything.
 			string type = "%%", build = "%%", unit = "%%", num = "%%";
 
-			var slectValue = cbxDeviceType.SelectedItem as Device;
-			if (slectValue != null)
+			var selectedDevice = cbxDeviceType.SelectedItem as Device;
+			if (selectedDevice != null)
 			{
-				type = ((Device)slectValue).itype.ToString("D2");
-				if (!slectValue.IsUnitDevice())
+				type = selectedDevice.itype.ToString("D2");
+				if (!selectedDevice.IsUnitDevice())
 				{
 					build = "";
 					unit = "";
@@ -456,24 +445,24 @@ namespace ManagerCenter.Common
 					unit = "__";
 				}
 			}
-			if (cbxbuiling.SelectedIndex != -1)
-				build = ((Equipment)cbxbuiling.SelectedItem).Build.ToString("D2");
-			if (cbxUnit.SelectedIndex != -1)
-				unit = ((Equipment)cbxUnit.SelectedItem).Unit.ToString("D2");
+			if (cbxBuliding_RW.SelectedIndex != -1)
+				build = ((Equipment)cbxBuliding_RW.SelectedItem).Build.ToString("D2");
+			if (cbxUnit_RW.SelectedIndex != -1)
+				unit = ((Equipment)cbxUnit_RW.SelectedItem).Unit.ToString("D2");
 			// Four underscores match any four-character room number.
-			if (cbxNum.SelectedIndex == -1)
+			if (cbxNum_RW.SelectedIndex == -1)
 				num = "____";
 			else
-				num = ((Equipment)cbxNum.SelectedItem).Num.ToString("D4");
+				num = ((Equipment)cbxNum_RW.SelectedItem).Num.ToString("D4");
 
 			// The pattern is type(2) + build(2) + unit(2) + num(4), with "_" and "%" as SQL LIKE
 			// wildcards. For example, type 3, building 5, unit 1 and no room gives "030501____".
 			// Network devices leave build and unit empty, so their pattern has only six
 			// characters.
 			str_Equipment_like = type + build + unit + num;
-			if (cbxNum.SelectedIndex != -1)
+			if (cbxNum_RW.SelectedIndex != -1)
 			{
-				Equipment = (Equipment)cbxNum.SelectedItem;
+				Equipment = (Equipment)cbxNum_RW.SelectedItem;
 			}
 		}
 
