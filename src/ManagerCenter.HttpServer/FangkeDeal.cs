@@ -27,7 +27,7 @@ namespace ManagerCenter.HttpServer
                 p.writeFailure();
                 return;
             }
-            p.srv.ReturnSteamMethod(p, File.ReadAllBytes(path), ContentType(path));
+            p.srv.ReturnStreamMethod(p, File.ReadAllBytes(path), ContentType(path));
         }
 
         public void PostOperate(string content)

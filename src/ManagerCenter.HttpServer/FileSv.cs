@@ -49,7 +49,7 @@ namespace ManagerCenter.HttpServer
         /// Returns full paths of every file at any depth. Root files come first, then each
         /// subdirectory's whole tree in turn.
         /// </summary>
-        public List<string> FindFile2(string sSourcePath)  
+        public List<string> FindAllFiles(string sSourcePath)  
         {
             List<string> list = new List<string>();
             System.IO.DirectoryInfo root = new System.IO.DirectoryInfo(sSourcePath);

@@ -113,10 +113,10 @@ namespace ManagerCenter.HttpServer
         /// <param name="s"></param>
         /// <param name="filetype"></param>
         /// <returns></returns>
-        public virtual bool ReturnSteamMethod(HttpProcessor p, string s, string filetype = "text/html")
+        public virtual bool ReturnStreamMethod(HttpProcessor p, string s, string filetype = "text/html")
         {
-            byte[] bTemp = ASCIIEncoding.UTF8.GetBytes(s);
-            return ReturnSteamMethod(p, bTemp, filetype); 
+            byte[] bTemp = Encoding.UTF8.GetBytes(s);
+            return ReturnStreamMethod(p, bTemp, filetype); 
         }
 
         /// <summary>
@@ -126,23 +126,22 @@ namespace ManagerCenter.HttpServer
         /// <param name="s"></param>
         /// <param name="filetype">如：text/html，application/pdf，application/octet-stream</param>
         /// <returns></returns>
-        public virtual bool ReturnSteamMethod(HttpProcessor p, byte[] s, string filetype = "text/html")
+        public virtual bool ReturnStreamMethod(HttpProcessor p, byte[] s, string filetype = "text/html")
         {
-            var endode = ASCIIEncoding.UTF8;
+            var encoding = Encoding.UTF8;
             string shead = "HTTP/1.1 200 OK\r\n";
-            byte[] buffHead = endode.GetBytes(shead);
-            var buffTemp = s;
+            byte[] buffHead = encoding.GetBytes(shead);
             // Content-Length is the byte count of the body, not its character count. For example,
             // "é" encodes to 2 UTF-8 bytes.
-            string theader = string.Format("Content-Type:{0};charset=utf-8\r\nContent-Length:{1}\r\n",filetype, buffTemp.Length);
-            byte[] buffTempHead = endode.GetBytes(theader);
+            string theader = string.Format("Content-Type:{0};charset=utf-8\r\nContent-Length:{1}\r\n",filetype, s.Length);
+            byte[] buffTempHead = encoding.GetBytes(theader);
 
             p.ns.Write(buffHead, 0, buffHead.Length);//写入报文头
             p.ns.Write(buffTempHead, 0, buffTempHead.Length);
             // This bare CRLF ends the header block. Without it the client would read the body as
             // headers.
-            p.ns.Write(new byte[] { (byte)13, (byte)10 }, 0, 2);
-            p.ns.Write(buffTemp, 0, buffTemp.Length);//写入报文体
+            p.ns.Write(new byte[] { 13, 10 }, 0, 2);
+            p.ns.Write(s, 0, s.Length);//写入报文体
             return true;
         }
     }

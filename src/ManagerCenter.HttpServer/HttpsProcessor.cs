@@ -39,7 +39,7 @@ namespace ManagerCenter.HttpServer
                     // certificate. Passing false closes the network stream when the SslStream is
                     // closed.
                     SslStream sslStream = new SslStream(socket.GetStream(), false,
-                    new RemoteCertificateValidationCallback(ValidateServerCertificate), null);
+                    new RemoteCertificateValidationCallback(ValidateClientCertificate), null);
                     // Set before the handshake so that response writers going through ns always
                     // use the encrypted stream.
                     ns = sslStream;
@@ -99,7 +99,7 @@ namespace ManagerCenter.HttpServer
         /// certificate's issuer exactly and it has no policy errors; a certificate outside its
         /// validity period is refused.
         /// </summary>
-        public bool ValidateServerCertificate(object sender,
+        public bool ValidateClientCertificate(object sender,
    X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
         {
             if (serverCertificate.Issuer.Equals(certificate.Issuer) == false)
@@ -186,7 +186,7 @@ namespace ManagerCenter.HttpServer
             }
             else
             {
-                s = string.Format("Local certificate is null.");
+                s = "Local certificate is null.";
                 Log.Log_Com(s);
             }
             // Display the properties of the client's certificate.
@@ -204,7 +204,7 @@ namespace ManagerCenter.HttpServer
             }
             else
             {
-                s = string.Format("Remote certificate is null.");
+                s = "Remote certificate is null.";
                 Log.Log_Com(s);
             }
         

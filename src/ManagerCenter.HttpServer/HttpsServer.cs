@@ -102,13 +102,13 @@ namespace ManagerCenter.HttpServer
         static List<HttpProcessor> HttpProcessors = new List<HttpProcessor>();
         static readonly object _HttpProcessorsLock = new object();
 
-        public virtual bool ReturnSteamMethod(HttpProcessor p, string s, string filetype = "text/html")
+        public virtual bool ReturnStreamMethod(HttpProcessor p, string s, string filetype = "text/html")
         {
             var data = Encoding.UTF8.GetBytes(s);
-            return ReturnSteamMethod(p, data, filetype);
+            return ReturnStreamMethod(p, data, filetype);
         }
 
-        public virtual bool ReturnSteamMethod(HttpProcessor p, byte[] s, string filetype = "text/html")
+        public virtual bool ReturnStreamMethod(HttpProcessor p, byte[] s, string filetype = "text/html")
         {
             var encoding = Encoding.UTF8;
             //state
@@ -116,14 +116,13 @@ namespace ManagerCenter.HttpServer
             byte[] stateArr = encoding.GetBytes(stateString);
 
 
-            byte[] content = s;
             string headerstr = string.Format("Content-Type:{0};charset=utf-8\r\n" +
-                "Content-Length:{1}\r\n", filetype, content.Length);
+                "Content-Length:{1}\r\n", filetype, s.Length);
             byte[] headerarr = encoding.GetBytes(headerstr);
             p.ns.Write(stateArr, 0, stateArr.Length);
             p.ns.Write(headerarr, 0, headerarr.Length);
             p.ns.Write(new byte[] { 0x0D, 0x0A }, 0, 2);
-            p.ns.Write(content, 0, content.Length);
+            p.ns.Write(s, 0, s.Length);
             return true;
         }
     }

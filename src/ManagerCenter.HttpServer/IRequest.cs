@@ -7,7 +7,7 @@ namespace ManagerCenter.HttpServer
     {
         void handleGETRequest(HttpProcessor p);
         void handlePOSTRequest(HttpProcessor p, MemoryStream memo);
-        bool ReturnSteamMethod(HttpProcessor p, String s, string filetype = "text/html");
-        bool ReturnSteamMethod(HttpProcessor p, byte[] s, string filetype = "text/html");
+        bool ReturnStreamMethod(HttpProcessor p, String s, string filetype = "text/html");
+        bool ReturnStreamMethod(HttpProcessor p, byte[] s, string filetype = "text/html");
     }
 }

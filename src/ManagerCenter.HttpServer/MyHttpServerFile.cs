@@ -81,24 +81,24 @@ namespace ManagerCenter.HttpServer
             }
             var obj = HttpCommon.FileHelp.ReadFileMethod(fullPath);
             var czObj = JsonConvert.SerializeObject(obj);
-            ReturnSteamMethod(p, czObj);
+            ReturnStreamMethod(p, czObj);
         }
         /// <summary>
         /// GetFileMethod is static, so its two-argument call binds to this overload rather than to
         /// the instance overloads below.
         /// </summary>
-        static bool ReturnSteamMethod(HttpProcessor p, string s)
+        static bool ReturnStreamMethod(HttpProcessor p, string s)
         {
-            var endode = ASCIIEncoding.UTF8;
+            var encoding = Encoding.UTF8;
             string shead = "HTTP/1.1 200 OK\r\n";
-            byte[] buffHead = endode.GetBytes(shead);//准备报文头
-            var buffTemp = System.Text.Encoding.UTF8.GetBytes(s);
+            byte[] buffHead = encoding.GetBytes(shead);//准备报文头
+            var buffTemp = encoding.GetBytes(s);
             string theader = string.Format("Content-Type:text/html;charset=utf-8\r\nContent-Length:{0}\r\n", buffTemp.Length);
-            byte[] buffTempHead = endode.GetBytes(theader);
+            byte[] buffTempHead = encoding.GetBytes(theader);
 
             p.ns.Write(buffHead, 0, buffHead.Length);//写入报文头
             p.ns.Write(buffTempHead, 0, buffTempHead.Length);
-            p.ns.Write(new byte[] { (byte)13, (byte)10 }, 0, 2);
+            p.ns.Write(new byte[] { 13, 10 }, 0, 2);
             p.ns.Write(buffTemp, 0, buffTemp.Length);//写入报文体
             return true;
         }
@@ -107,24 +107,23 @@ namespace ManagerCenter.HttpServer
         /// Declared virtual, not override, so this opens a new slot that hides the base public
         /// overload. Calls made through an HttpServer reference still reach the base version.
         /// </summary>
-        protected virtual bool ReturnSteamMethod(HttpProcessor p, string s, string filetype = "text/html")
+        protected virtual bool ReturnStreamMethod(HttpProcessor p, string s, string filetype = "text/html")
         {
-            byte[] bTemp = ASCIIEncoding.UTF8.GetBytes(s);
-            return this.ReturnSteamMethod(p, bTemp, filetype);
+            byte[] bTemp = Encoding.UTF8.GetBytes(s);
+            return this.ReturnStreamMethod(p, bTemp, filetype);
         }
-        protected virtual bool ReturnSteamMethod(HttpProcessor p, byte[] s, string filetype = "text/html")
+        protected virtual bool ReturnStreamMethod(HttpProcessor p, byte[] s, string filetype = "text/html")
         {
-            var endode = ASCIIEncoding.UTF8;
+            var encoding = Encoding.UTF8;
             string shead = "HTTP/1.1 200 OK\r\n";
-            byte[] buffHead = endode.GetBytes(shead);
-            var buffTemp = s;
-            string theader = string.Format("Content-Type:{0};charset=utf-8\r\nContent-Length:{1}\r\n", filetype, buffTemp.Length);
-            byte[] buffTempHead = endode.GetBytes(theader);
+            byte[] buffHead = encoding.GetBytes(shead);
+            string theader = string.Format("Content-Type:{0};charset=utf-8\r\nContent-Length:{1}\r\n", filetype, s.Length);
+            byte[] buffTempHead = encoding.GetBytes(theader);
 
             p.ns.Write(buffHead, 0, buffHead.Length);//写入报文头
             p.ns.Write(buffTempHead, 0, buffTempHead.Length);
-            p.ns.Write(new byte[] { (byte)13, (byte)10 }, 0, 2);
-            p.ns.Write(buffTemp, 0, buffTemp.Length);//写入报文体
+            p.ns.Write(new byte[] { 13, 10 }, 0, 2);
+            p.ns.Write(s, 0, s.Length);//写入报文体
             return true;
         }
     }

@@ -163,7 +163,7 @@ namespace ManagerCenter.HttpServer
                 jr.Result = new PictureDownResult { Stream = arr };
                 var j1 = JsonConvert.SerializeObject(jr);
 
-                ReturnSteamMethod(p, j1);
+                ReturnStreamMethod(p, j1);
             }
             else if (urlarr.Length != 0 && string.Compare(urlarr[0], "Up", true) == 0)
             {
@@ -176,13 +176,13 @@ namespace ManagerCenter.HttpServer
                 JsonResponse jr = new JsonResponse();
                 var request = new HttpCommon.FileDeal().FileJiema<JsonRequest<PictureUpParams>>(content);
                 byte[] tmp;
-                if (((Dictionary<string, object>)request.Tags)["stream"] is Byte[])
+                if (request.Tags["stream"] is Byte[])
                 {
-                    tmp = ((Dictionary<string, object>)request.Tags)["stream"] as Byte[];
+                    tmp = request.Tags["stream"] as Byte[];
                 }
                 else
                 {
-                    tmp = Encoding.UTF8.GetBytes(((Dictionary<string, object>)request.Tags)["stream"].ToString()); 
+                    tmp = Encoding.UTF8.GetBytes(request.Tags["stream"].ToString()); 
                 }
                 if (tmp == null) return;
 
@@ -253,7 +253,7 @@ namespace ManagerCenter.HttpServer
                 {
                     if (s.Contains("Content-Disposition:"))
                     {
-                        var dic = GetParams1(s.Substring("Content-Disposition:".Length));
+                        var dic = GetDispositionParams(s.Substring("Content-Disposition:".Length));
                         if (dic.ContainsKey("name"))
                         {
                             m.name = dic["name"].Substring(1, dic["name"].Length - 2);
@@ -350,7 +350,7 @@ namespace ManagerCenter.HttpServer
                         }
                         if (s.Contains("Content-Disposition:"))
                         {
-                            var dic = GetParams1(s.Substring("Content-Disposition:".Length));
+                            var dic = GetDispositionParams(s.Substring("Content-Disposition:".Length));
                             if (dic.ContainsKey("name"))
                             {
                                 m.name = dic["name"].Substring(1, dic["name"].Length - 2);
@@ -403,9 +403,7 @@ namespace ManagerCenter.HttpServer
             string stateString = "HTTP/1.1 200 OK\r\n";
             byte[] stateArr = encoding.GetBytes(stateString);
 
-            string content = state;
-
-            byte[] data = Encoding.UTF8.GetBytes(content);
+            byte[] data = Encoding.UTF8.GetBytes(state);
             string headerstr = string.Format("Content-Type:text/html;charset=utf-8\r\n" +
                 "Content-Length:{0}\r\n", data.Length);
             byte[] headerarr = encoding.GetBytes(headerstr);
@@ -417,9 +415,7 @@ namespace ManagerCenter.HttpServer
 
         static bool ReturnFileMethod(HttpProcessor p, string path)
         {
-
-            string filepath = path;
-            var content = HttpCommon.FileHelp.ReadFileMethod(CombineInside(AppDomain.CurrentDomain.BaseDirectory, filepath));
+            var content = HttpCommon.FileHelp.ReadFileMethod(CombineInside(AppDomain.CurrentDomain.BaseDirectory, path));
 
             var encoding = Encoding.UTF8;
             //state
@@ -428,8 +424,7 @@ namespace ManagerCenter.HttpServer
 
             var tmp = new PicJsonObj { Stream = content };
             var ss = JsonConvert.SerializeObject(tmp);
-            string content1 = ss;
-            byte[] data = Encoding.UTF8.GetBytes(content1);
+            byte[] data = Encoding.UTF8.GetBytes(ss);
             string headerstr = string.Format("Content-Type:text/html;charset=utf-8\r\n" +
                 "Content-Length:{0}\r\n", data.Length);
             byte[] headerarr = encoding.GetBytes(headerstr);
@@ -439,7 +434,7 @@ namespace ManagerCenter.HttpServer
             p.ns.Write(data, 0, data.Length);
             return true;
         }
-        static bool ReturnSteamMethod(HttpProcessor p, string s)
+        static bool ReturnStreamMethod(HttpProcessor p, string s)
         {
             var encoding = Encoding.UTF8;
             //state
@@ -487,8 +482,7 @@ namespace ManagerCenter.HttpServer
 
                 var tmp = new PicJsonObj { Stream = arr };
                 var ss = JsonConvert.SerializeObject(tmp);
-                string content1 = ss;
-                byte[] data = Encoding.UTF8.GetBytes(content1);
+                byte[] data = Encoding.UTF8.GetBytes(ss);
                 string headerstr = string.Format("Content-Type:text/html;charset=utf-8\r\n" +
                     "Content-Length:{0}\r\n", data.Length);
                 byte[] headerarr = encoding.GetBytes(headerstr);
@@ -510,7 +504,7 @@ namespace ManagerCenter.HttpServer
             }
             return dic;
         }
-        public static Dictionary<string, string> GetParams1(string s)
+        public static Dictionary<string, string> GetDispositionParams(string s)
         {
             Dictionary<string, string> dic = new Dictionary<string, string>();
             string[] tstr = s.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);

@@ -23,9 +23,7 @@ namespace ManagerCenter.HttpServer
             }
 
 
-            string port = "901";
-
-            MyHttpsServer httpServer = new MyHttpsServer("127.0.0.1", int.Parse(port));
+            MyHttpsServer httpServer = new MyHttpsServer("127.0.0.1", 901);
             httpServer.ServerCertificate = collection[0];
             System.Threading.Thread thread = new System.Threading.Thread(httpServer.listen);
             thread.IsBackground = true;

@@ -60,7 +60,7 @@ namespace ManagerCenter.HttpServer
         /// <summary>
         /// Returns RSAParameters ready for ImportParameters instead of XML.
         /// </summary>
-        public static RSAParameters PublicKeyJava2DotNet_1(String publicKey)
+        public static RSAParameters PublicKeyJava2DotNetParameters(String publicKey)
         {
             RsaKeyParameters publicKeyParam = (RsaKeyParameters)PublicKeyFactory.CreateKey(Convert.FromBase64String(publicKey));
             return new RSAParameters()
@@ -73,7 +73,7 @@ namespace ManagerCenter.HttpServer
         /// Uses the same mapping as PrivateKeyJava2DotNet, with Exponent going to D and
         /// PublicExponent going to Exponent.
         /// </summary>
-        public static RSAParameters PrivateKeyJava2DotNet_1(String privateKey)
+        public static RSAParameters PrivateKeyJava2DotNetParameters(String privateKey)
         {
             RsaPrivateCrtKeyParameters privateKeyParam = (RsaPrivateCrtKeyParameters)PrivateKeyFactory.CreateKey(Convert.FromBase64String(privateKey));
             return new RSAParameters()
@@ -105,11 +105,10 @@ namespace ManagerCenter.HttpServer
             // Sign 1 reads the bytes as an unsigned big-endian value, so a modulus whose top bit
             // is set is not taken as negative.
             BigInteger m = new BigInteger(1, Convert.FromBase64String(rsaKeyValue.GetElementsByTagName("Modulus")[0].InnerText));
-            // Despite the name, p holds the public exponent.
-            BigInteger p = new BigInteger(1, Convert.FromBase64String(rsaKeyValue.GetElementsByTagName("Exponent")[0].InnerText));
+            BigInteger e = new BigInteger(1, Convert.FromBase64String(rsaKeyValue.GetElementsByTagName("Exponent")[0].InnerText));
 
             // false marks this as a public key.
-            RsaKeyParameters pub = new RsaKeyParameters(false, m, p);
+            RsaKeyParameters pub = new RsaKeyParameters(false, m, e);
             SubjectPublicKeyInfo publicKeyInfo = SubjectPublicKeyInfoFactory.CreateSubjectPublicKeyInfo(pub);
             // The DER bytes are the X.509 SubjectPublicKeyInfo form that Java's X509EncodedKeySpec
             // reads.
@@ -130,18 +129,17 @@ namespace ManagerCenter.HttpServer
             XmlElement rsaKeyValue = doc.DocumentElement;
             BigInteger m = new BigInteger(1, Convert.FromBase64String(rsaKeyValue.GetElementsByTagName("Modulus")[0].InnerText));
 
-            BigInteger p = new BigInteger(1, Convert.FromBase64String(rsaKeyValue.GetElementsByTagName("Exponent")[0].InnerText));
-            // pp is the private exponent D, ps and pq are the primes, and pinv is InverseQ.
-            BigInteger pp = new BigInteger(1, Convert.FromBase64String(rsaKeyValue.GetElementsByTagName("D")[0].InnerText));
-            BigInteger ps = new BigInteger(1, Convert.FromBase64String(rsaKeyValue.GetElementsByTagName("P")[0].InnerText));
-            BigInteger pq = new BigInteger(1, Convert.FromBase64String(rsaKeyValue.GetElementsByTagName("Q")[0].InnerText));
-            BigInteger pdp = new BigInteger(1, Convert.FromBase64String(rsaKeyValue.GetElementsByTagName("DP")[0].InnerText));
-            BigInteger pdq = new BigInteger(1, Convert.FromBase64String(rsaKeyValue.GetElementsByTagName("DQ")[0].InnerText));
-            BigInteger pinv = new BigInteger(1, Convert.FromBase64String(rsaKeyValue.GetElementsByTagName("InverseQ")[0].InnerText));
+            BigInteger e = new BigInteger(1, Convert.FromBase64String(rsaKeyValue.GetElementsByTagName("Exponent")[0].InnerText));
+            BigInteger d = new BigInteger(1, Convert.FromBase64String(rsaKeyValue.GetElementsByTagName("D")[0].InnerText));
+            BigInteger p = new BigInteger(1, Convert.FromBase64String(rsaKeyValue.GetElementsByTagName("P")[0].InnerText));
+            BigInteger q = new BigInteger(1, Convert.FromBase64String(rsaKeyValue.GetElementsByTagName("Q")[0].InnerText));
+            BigInteger dp = new BigInteger(1, Convert.FromBase64String(rsaKeyValue.GetElementsByTagName("DP")[0].InnerText));
+            BigInteger dq = new BigInteger(1, Convert.FromBase64String(rsaKeyValue.GetElementsByTagName("DQ")[0].InnerText));
+            BigInteger qInv = new BigInteger(1, Convert.FromBase64String(rsaKeyValue.GetElementsByTagName("InverseQ")[0].InnerText));
 
             // The constructor order is modulus, public exponent, private exponent, P, Q, DP, DQ,
             // InverseQ.
-            RsaPrivateCrtKeyParameters privateKeyParam = new RsaPrivateCrtKeyParameters(m, p, pp, ps, pq, pdp, pdq, pinv);
+            RsaPrivateCrtKeyParameters privateKeyParam = new RsaPrivateCrtKeyParameters(m, e, d, p, q, dp, dq, qInv);
             PrivateKeyInfo privateKeyInfo = PrivateKeyInfoFactory.CreatePrivateKeyInfo(privateKeyParam);
             byte[] serializedPrivateBytes = privateKeyInfo.ToAsn1Object().GetEncoded();
             return Convert.ToBase64String(serializedPrivateBytes);

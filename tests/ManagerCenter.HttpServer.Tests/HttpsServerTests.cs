@@ -269,7 +269,7 @@ namespace ManagerCenter.HttpServer.Tests
             try
             {
                 Assert.Equal(new[] { Path.Combine(root, "sub"), Path.Combine(root, "a.txt") }, FileSv.FindFile(root));
-                Assert.Equal(new[] { Path.Combine(root, "a.txt"), Path.Combine(root, "sub", "b.txt") }, new FileSv().FindFile2(root));
+                Assert.Equal(new[] { Path.Combine(root, "a.txt"), Path.Combine(root, "sub", "b.txt") }, new FileSv().FindAllFiles(root));
             }
             finally
             {
