@@ -2,7 +2,7 @@ using System;
 
 namespace ManagerCenter.Json
 {
-    #region 以下内容为JQuery.Json类库包含，.Net未提供该部分类库，在此进行类库扩展
+    #region 以下内容为Newtonsoft.Json类库包含，.Net未提供该部分类库，在此进行类库扩展
     public enum Required
     {
         Default,
