@@ -35,14 +35,14 @@ namespace ManagerCenter.VIID.Models
         }
 
         /// <summary>
-        /// Placeholder {9} puts algorithm="MD5" before qop, and qop is quoted as "auth"; Response
-        /// must be filled in before this is read.
+        /// algorithm="MD5" comes before qop, and qop is quoted as "auth"; Response must be filled
+        /// in before this is read.
         /// </summary>
         public String GetAuthorizationStr
         {
             get
             {
-                return string.Format("Digest username=\"{0}\",realm=\"{1}\",nonce=\"{2}\",uri=\"{3}\",{9}qop={4},nc=\"{5}\",cnonce=\"{6}\",response=\"{7}\",opaque=\"{8}\"", pszUser, pszRealm, pszNonce, pszURI, "\"auth\"", szNonceCount, pszCNonce, Response, opaque,"algorithm=\"MD5\","); 
+                return string.Format("Digest username=\"{0}\",realm=\"{1}\",nonce=\"{2}\",uri=\"{3}\",algorithm=\"MD5\",qop=\"auth\",nc=\"{4}\",cnonce=\"{5}\",response=\"{6}\",opaque=\"{7}\"", pszUser, pszRealm, pszNonce, pszURI, szNonceCount, pszCNonce, Response, opaque);
             }
         }
 
