@@ -23,7 +23,12 @@ sign client "/CN=TestClient" "extendedKeyUsage=clientAuth"
 openssl pkcs12 -export -nokeys -in ca.crt -passout pass: -out ca.pfx
 openssl pkcs12 -export -in server.crt -inkey server.key -passout pass: -out server.pfx
 openssl pkcs12 -export -in client.crt -inkey client.key -passout pass: -out client.pfx
+subject() { openssl pkcs12 -in "$1" -nokeys -passin pass: 2>/dev/null | openssl x509 -noout -subject -nameopt RFC2253 2>/dev/null; }
+for f in "$store"/*.pfx; do # take out what an earlier run put in, so that this run replaces it
+  [ -e "$f" ] || continue
+  case "$(subject "$f")" in "subject=CN=ManagerCenter Test CA"|"subject=CN=TestServer") rm "$f" ;; esac
+done
 thumb() { openssl x509 -in "$1" -noout -fingerprint -sha1 | sed 's/.*=//; s/://g' | tr a-f A-F; }
 cp ca.pfx "$store/$(thumb ca.crt).pfx"
 cp server.pfx "$store/$(thumb server.crt).pfx"
-echo "certificates in $out/; CA and TestServer added to $store"
+echo "certificates in $out/; CA and TestServer put into $store, replacing those of earlier runs"
